@@ -1,0 +1,98 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace IoNvtAx
+{
+	/// <summary>
+	/// Members are called through the vtable, so their order here must stay as it is. It does not
+	/// follow the DispId numbers, which must match the control's type library.
+	/// </summary>
+	[ComImport()]
+	[Guid("B7312FE8-AC95-4CDD-8C45-FEF311719D8D")]
+	[TypeLibType((short)4160 /*FDual | FDispatchable*/)]
+	public interface IIoNvt
+	{
+		[DispId(3)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		int Open();
+
+		[DispId(4)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		int Close();
+
+		[DispId(9)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		int SetOutputs([In()] int Value, [In()] int Timeout);
+
+		[DispId(10)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		int SetOutputPin([In()] int PinNum, [In()] int Value, [In()] int Timeout);
+
+		[DispId(11)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		int GetInputs([In()] int Timeout);
+
+		[DispId(12)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		int GetOutputs([In()] int Timeout);
+
+		[DispId(13)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		int SetOutputsB([In()] int Value, [In()] int Timeout);
+
+		[DispId(14)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		int SetOutputPinB([In()] int PinNum, [In()] int Value, [In()] int Timeout);
+
+		[DispId(15)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		int GetInputsB(out int Value, [In()] int Timeout);
+
+		[DispId(16)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		int GetOutputsB(out int Value, [In()] int Timeout);
+
+		/// <summary>
+		/// Both descriptions come back as BSTRs, which the marshaller converts to strings.
+		/// </summary>
+		[DispId(1)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		void GetLastError(out int ASdkCode, out int ASysCode, [MarshalAs(UnmanagedType.BStr)]
+    out string ASdkDesc, [MarshalAs(UnmanagedType.BStr)]
+    out string ASysDesc, [In()] int AGlobal);
+
+		[DispId(5)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		IoNvtStatusT GetStatus();
+
+		/// <summary>
+		/// UnmanagedType.Struct marshals AData as a VARIANT, so the caller gets whatever it holds,
+		/// boxed as object.
+		/// </summary>
+		[DispId(7)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		int Read([MarshalAs(UnmanagedType.Struct)] out object AData, [In()] int ASize);
+
+		[DispId(17)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		int WriteArray([In(), MarshalAs(UnmanagedType.Struct)] ref object AData);
+
+		[DispId(19)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		int GetSerial([In()] int ATimeout);
+
+		[DispId(20)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		int SetSerial([In()] ref IoNvtSerialT ASerial, [In()] int ATimeout);
+
+		[return: MarshalAs(UnmanagedType.Struct)]
+		[DispId(21)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		object ReadArray([In()] int ASize);
+
+		[DispId(22)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		int WriteStr([In()] [MarshalAs(UnmanagedType.BStr)] string AData);
+	}
+}

@@ -1,0 +1,967 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace IoNvtAx
+{
+
+	// Source interface IIoNvtEvents
+	// Event sink helper Interface declaration
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	[ClassInterface(ClassInterfaceType.None)]
+	public sealed class IIoNvtEvents_SinkHelper : IIoNvtEvents
+	{
+		/// <summary>
+		/// One helper is created per subscribed handler, and only the delegate field for that
+		/// subscription is ever set; the others stay null. Every advised helper receives every
+		/// event, so the null checks below make helpers for other events ignore it.
+		/// </summary>
+		public IIoNvtEvents_OnStatusEventHandler m_OnStatusDelegate;
+
+		public IIoNvtEvents_OnErrorEventHandler m_OnErrorDelegate;
+
+		public IIoNvtEvents_OnBinaryEventEventHandler m_OnBinaryEventDelegate;
+
+		public IIoNvtEvents_OnReceiveEventHandler m_OnReceiveDelegate;
+
+		public IIoNvtEvents_OnSerialEventHandler m_OnSerialDelegate;
+
+		/// <summary>
+		/// Cookie returned by Advise for this helper. It is the only way to Unadvise exactly this
+		/// helper later.
+		/// </summary>
+		public int m_dwCookie;
+
+		public void OnStatus(string a, int b, IoNvtStatusEventT c)
+		{
+			// The delegate can still be null here. The helper is advised before its delegate is
+			// assigned, so an event arriving in between is dropped rather than failing.
+			if ((IIoNvtEvents_OnStatusEventHandler)m_OnStatusDelegate != null)
+			{
+				((IIoNvtEvents_OnStatusEventHandler)m_OnStatusDelegate).Invoke(a, b, c);
+				return;
+			}
+			return;
+		}
+
+		public void OnError(IoNvtErrorT a)
+		{
+			if ((IIoNvtEvents_OnErrorEventHandler)m_OnErrorDelegate != null)
+			{
+				((IIoNvtEvents_OnErrorEventHandler)m_OnErrorDelegate).Invoke(a);
+				return;
+			}
+			return;
+		}
+
+		public void OnBinaryEvent(IoNvtBinaryEventT a, int b)
+		{
+			if ((IIoNvtEvents_OnBinaryEventEventHandler)m_OnBinaryEventDelegate != null)
+			{
+				((IIoNvtEvents_OnBinaryEventEventHandler)m_OnBinaryEventDelegate).Invoke(a, b);
+				return;
+			}
+			return;
+		}
+
+		public void OnReceive(int a)
+		{
+			if ((IIoNvtEvents_OnReceiveEventHandler)m_OnReceiveDelegate != null)
+			{
+				((IIoNvtEvents_OnReceiveEventHandler)m_OnReceiveDelegate).Invoke(a);
+				return;
+			}
+			return;
+		}
+
+		public void OnSerial(IoNvtBaudrateT a, IoNvtDatasizeT b, IoNvtParityT c, IoNvtHandshakeT d, IoNvtStopbitsT e, int f)
+		{
+			if ((IIoNvtEvents_OnSerialEventHandler)m_OnSerialDelegate != null)
+			{
+				((IIoNvtEvents_OnSerialEventHandler)m_OnSerialDelegate).Invoke(a, b, c, d, e, f);
+				return;
+			}
+			return;
+		}
+
+		internal IIoNvtEvents_SinkHelper()
+		{
+			m_dwCookie = 0;
+			m_OnStatusDelegate = null;
+			m_OnErrorDelegate = null;
+			m_OnBinaryEventDelegate = null;
+			m_OnReceiveDelegate = null;
+			m_OnSerialDelegate = null;
+			return;
+		}
+	}
+
+	// Source interface IIoNvtEvents
+	// Event interface implementation
+
+	internal sealed partial class IIoNvtEvents_EventProvider : IIoNvtEvents_Event, IDisposable
+	{
+		/// <summary>
+		/// The object passed in by the constructor. Connection points are looked up on it only when
+		/// the first handler is added.
+		/// </summary>
+		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+
+		/// <summary>
+		/// Helpers in subscription order. This is null before the first add and again after the
+		/// last remove.
+		/// </summary>
+		private System.Collections.ArrayList m_aEventSinkHelpers;
+
+		/// <summary>
+		/// Null means not connected, and every add method calls Init while it is null.
+		/// </summary>
+		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+
+		private void Init()
+		{
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint anyConnectionPoint = null;
+			// Interface ID of the source event interface whose connection point is requested.
+			System.Guid nvtIID = new System.Guid(new byte[] { 211, 199, 72, 58, 123, 200, 6, 72, 177, 73, 24, 230, 99, 108, 116, 103 });
+			// This throws as a COM exception if no matching connection point is found. That leaves
+			// m_ConnectionPoint null, so the next add tries again.
+			m_ConnectionPointContainer.FindConnectionPoint(ref nvtIID, out anyConnectionPoint);
+			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)anyConnectionPoint;
+			// A fresh list each time, so a reconnect after the last remove starts empty.
+			m_aEventSinkHelpers = new System.Collections.ArrayList();
+			return;
+		}
+
+		public void add_OnStatus(IIoNvtEvents_OnStatusEventHandler h)
+		{
+			// All add and remove methods share this lock, so only one thread at a time changes the
+			// list and connection point. Event delivery through the helpers does not take it.
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				IIoNvtEvents_SinkHelper sink___ = new IIoNvtEvents_SinkHelper();
+				int cookie___ = 0;
+				// Advise comes before the helper is recorded. If it throws, nothing is added to
+				// the list and no cookie is kept.
+				m_ConnectionPoint.Advise(sink___, out cookie___);
+				sink___.m_dwCookie = cookie___;
+				// Assigned after Advise, which is why the helper checks its delegate for null.
+				sink___.m_OnStatusDelegate = h;
+				m_aEventSinkHelpers.Add(sink___);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+			return;
+		}
+
+		public void remove_OnStatus(IIoNvtEvents_OnStatusEventHandler h)
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				// Null when nothing was ever added or the last handler is already gone, and
+				// removing then does nothing.
+				if (m_aEventSinkHelpers != null)
+				{
+					int count___ = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count___)
+					{
+						// Only a helper whose field for this event is set can match. If none
+						// matches, the loop ends without changing anything.
+						IIoNvtEvents_SinkHelper temp; do
+						{
+							temp =  (IIoNvtEvents_SinkHelper) (m_aEventSinkHelpers[i]);
+							// Delegate Equals compares target and method, so a separately created
+							// delegate for the same method matches. Only the first match is
+							// removed, so a handler added twice needs two removes.
+							if ((temp.m_OnStatusDelegate != null) && (temp.m_OnStatusDelegate.Equals(h)))
+							{
+								m_aEventSinkHelpers.RemoveAt(i);
+								m_ConnectionPoint.Unadvise(temp.m_dwCookie);
+								// count___ was read before RemoveAt, so a value of 1 means the
+								// list is now empty. Example: with two handlers, the first remove
+								// sees 2 and stops, and the second sees 1 and disconnects.
+								if (!(count___ <= 1))
+									break;
+								// With no helpers left, the connection point is released and both
+								// fields are nulled, so the next add calls Init and looks it up
+								// again.
+								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+								m_ConnectionPoint = null;
+								m_aEventSinkHelpers = null;
+								break;
+							}
+							i = ((i + 1));
+						}
+						while (!(i >= count___));
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+			return;
+		}
+
+		/// <summary>
+		/// Same steps as add_OnStatus, with the handler stored in the error field.
+		/// </summary>
+		public void add_OnError(IIoNvtEvents_OnErrorEventHandler h)
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				IIoNvtEvents_SinkHelper sink___ = new IIoNvtEvents_SinkHelper();
+				int cookie___ = 0;
+				m_ConnectionPoint.Advise(sink___, out cookie___);
+				sink___.m_dwCookie = cookie___;
+				sink___.m_OnErrorDelegate = h;
+				m_aEventSinkHelpers.Add(sink___);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+			return;
+		}
+
+		/// <summary>
+		/// Same steps as remove_OnStatus, matching only on the error field.
+		/// </summary>
+		public void remove_OnError(IIoNvtEvents_OnErrorEventHandler h)
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count___ = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count___)
+					{
+						IIoNvtEvents_SinkHelper temp; do
+						{
+							temp =  (IIoNvtEvents_SinkHelper) (m_aEventSinkHelpers[i]);
+							if ((temp.m_OnErrorDelegate != null) && (temp.m_OnErrorDelegate.Equals(h)))
+							{
+								m_aEventSinkHelpers.RemoveAt(i);
+								m_ConnectionPoint.Unadvise(temp.m_dwCookie);
+								if (!(count___ <= 1))
+									break;
+								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+								m_ConnectionPoint = null;
+								m_aEventSinkHelpers = null;
+								break;
+							}
+							i = ((i + 1));
+						}
+						while (!(i >= count___));
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+			return;
+		}
+
+		/// <summary>
+		/// Same steps as add_OnStatus, with the handler stored in the binary-event field.
+		/// </summary>
+		public void add_OnBinaryEvent(IIoNvtEvents_OnBinaryEventEventHandler h)
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				IIoNvtEvents_SinkHelper sink___ = new IIoNvtEvents_SinkHelper();
+				int cookie___ = 0;
+				m_ConnectionPoint.Advise(sink___, out cookie___);
+				sink___.m_dwCookie = cookie___;
+				sink___.m_OnBinaryEventDelegate = h;
+				m_aEventSinkHelpers.Add(sink___);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+			return;
+		}
+
+		/// <summary>
+		/// Same steps as remove_OnStatus, matching only on the binary-event field.
+		/// </summary>
+		public void remove_OnBinaryEvent(IIoNvtEvents_OnBinaryEventEventHandler h)
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count___ = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count___)
+					{
+						IIoNvtEvents_SinkHelper temp; do
+						{
+							temp =  (IIoNvtEvents_SinkHelper) (m_aEventSinkHelpers[i]);
+							if ((temp.m_OnBinaryEventDelegate != null) && (temp.m_OnBinaryEventDelegate.Equals(h)))
+							{
+								m_aEventSinkHelpers.RemoveAt(i);
+								m_ConnectionPoint.Unadvise(temp.m_dwCookie);
+								if (!(count___ <= 1))
+									break;
+								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+								m_ConnectionPoint = null;
+								m_aEventSinkHelpers = null;
+								break;
+							}
+							i = ((i + 1));
+						}
+						while (!(i >= count___));
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+			return;
+		}
+
+		/// <summary>
+		/// Same steps as add_OnStatus, with the handler stored in the receive field.
+		/// </summary>
+		public void add_OnReceive(IIoNvtEvents_OnReceiveEventHandler h)
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				IIoNvtEvents_SinkHelper sink___ = new IIoNvtEvents_SinkHelper();
+				int cookie___ = 0;
+				m_ConnectionPoint.Advise(sink___, out cookie___);
+				sink___.m_dwCookie = cookie___;
+				sink___.m_OnReceiveDelegate = h;
+				m_aEventSinkHelpers.Add(sink___);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+			return;
+		}
+
+		/// <summary>
+		/// Same steps as remove_OnStatus, matching only on the receive field.
+		/// </summary>
+		public void remove_OnReceive(IIoNvtEvents_OnReceiveEventHandler h)
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count___ = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count___)
+					{
+						IIoNvtEvents_SinkHelper temp; do
+						{
+							temp =  (IIoNvtEvents_SinkHelper) (m_aEventSinkHelpers[i]);
+							if ((temp.m_OnReceiveDelegate != null) && (temp.m_OnReceiveDelegate.Equals(h)))
+							{
+								m_aEventSinkHelpers.RemoveAt(i);
+								m_ConnectionPoint.Unadvise(temp.m_dwCookie);
+								if (!(count___ <= 1))
+									break;
+								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+								m_ConnectionPoint = null;
+								m_aEventSinkHelpers = null;
+								break;
+							}
+							i = ((i + 1));
+						}
+						while (!(i >= count___));
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+			return;
+		}
+
+		/// <summary>
+		/// Same steps as add_OnStatus, with the handler stored in the serial field.
+		/// </summary>
+		public void add_OnSerial(IIoNvtEvents_OnSerialEventHandler h)
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				IIoNvtEvents_SinkHelper sink___ = new IIoNvtEvents_SinkHelper();
+				int cookie___ = 0;
+				m_ConnectionPoint.Advise(sink___, out cookie___);
+				sink___.m_dwCookie = cookie___;
+				sink___.m_OnSerialDelegate = h;
+				m_aEventSinkHelpers.Add(sink___);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+			return;
+		}
+
+		/// <summary>
+		/// Same steps as remove_OnStatus, matching only on the serial field.
+		/// </summary>
+		public void remove_OnSerial(IIoNvtEvents_OnSerialEventHandler h)
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count___ = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count___)
+					{
+						IIoNvtEvents_SinkHelper temp; do
+						{
+							temp =  (IIoNvtEvents_SinkHelper) (m_aEventSinkHelpers[i]);
+							if ((temp.m_OnSerialDelegate != null) && (temp.m_OnSerialDelegate.Equals(h)))
+							{
+								m_aEventSinkHelpers.RemoveAt(i);
+								m_ConnectionPoint.Unadvise(temp.m_dwCookie);
+								if (!(count___ <= 1))
+									break;
+								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+								m_ConnectionPoint = null;
+								m_aEventSinkHelpers = null;
+								break;
+							}
+							i = ((i + 1));
+						}
+						while (!(i >= count___));
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+			return;
+		}
+
+		/// <summary>
+		/// The cast throws InvalidCastException when the object does not implement
+		/// IConnectionPointContainer. No connection is made until the first handler is added.
+		/// </summary>
+		public IIoNvtEvents_EventProvider(object anObject)
+		{
+			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) anObject;
+			return;
+		}
+
+		public void Dispose()
+		{
+			Finalize();
+			// Removes this instance from the finalization queue once Dispose has run.
+			System.GC.SuppressFinalize(this);
+			return;
+		}
+	}
+
+
+
+	// Source interface IPsDowlEvents
+	// Event sink helper Interface declaration
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	[ClassInterface(ClassInterfaceType.None)]
+	public sealed class IPsDowlEvents_SinkHelper : IPsDowlEvents
+	{
+		/// <summary>
+		/// Same layout as IIoNvtEvents_SinkHelper. There is one helper per handler, only its own
+		/// delegate field is set, and events for other fields are ignored.
+		/// </summary>
+		public IPsDowlEvents_OnStatusEventHandler m_OnStatusDelegate;
+
+		public IPsDowlEvents_OnReceiveEventHandler m_OnReceiveDelegate;
+
+		public IPsDowlEvents_OnAutoDetectEventHandler m_OnAutoDetectDelegate;
+
+		public IPsDowlEvents_OnDisconnectEventHandler m_OnDisconnectDelegate;
+
+		public IPsDowlEvents_OnErrorEventHandler m_OnErrorDelegate;
+
+		/// <summary>
+		/// Advise cookie, kept so remove can Unadvise exactly this helper.
+		/// </summary>
+		public int m_dwCookie;
+
+		public void OnStatus(string a, int b, PsDowlStatusT c)
+		{
+			// Can be null if an event arrives between Advise and the delegate being assigned.
+			if ((IPsDowlEvents_OnStatusEventHandler)m_OnStatusDelegate != null)
+			{
+				((IPsDowlEvents_OnStatusEventHandler)m_OnStatusDelegate).Invoke(a, b, c);
+				return;
+			}
+			return;
+		}
+
+		public void OnReceive(int a)
+		{
+			if ((IPsDowlEvents_OnReceiveEventHandler)m_OnReceiveDelegate != null)
+			{
+				((IPsDowlEvents_OnReceiveEventHandler)m_OnReceiveDelegate).Invoke(a);
+				return;
+			}
+			return;
+		}
+
+		public void OnAutoDetect(int a, int b, int c)
+		{
+			if ((IPsDowlEvents_OnAutoDetectEventHandler)m_OnAutoDetectDelegate != null)
+			{
+				((IPsDowlEvents_OnAutoDetectEventHandler)m_OnAutoDetectDelegate).Invoke(a, b, c);
+				return;
+			}
+			return;
+		}
+
+		public void OnDisconnect(string a, int b, PsDowlStatusT c, int d)
+		{
+			if ((IPsDowlEvents_OnDisconnectEventHandler)m_OnDisconnectDelegate != null)
+			{
+				((IPsDowlEvents_OnDisconnectEventHandler)m_OnDisconnectDelegate).Invoke(a, b, c, d);
+				return;
+			}
+			return;
+		}
+
+		public void OnError(PsDowlErrorT a, int b, string c)
+		{
+			if ((IPsDowlEvents_OnErrorEventHandler)m_OnErrorDelegate != null)
+			{
+				((IPsDowlEvents_OnErrorEventHandler)m_OnErrorDelegate).Invoke(a, b, c);
+				return;
+			}
+			return;
+		}
+
+		internal IPsDowlEvents_SinkHelper()
+		{
+			m_dwCookie = 0;
+			m_OnStatusDelegate = null;
+			m_OnReceiveDelegate = null;
+			m_OnAutoDetectDelegate = null;
+			m_OnDisconnectDelegate = null;
+			m_OnErrorDelegate = null;
+			return;
+		}
+	}
+
+	// Source interface IPsDowlEvents
+	// Event interface implementation
+
+	internal sealed partial class IPsDowlEvents_EventProvider : IPsDowlEvents_Event, IDisposable
+	{
+		/// <summary>
+		/// Same lifecycle as IIoNvtEvents_EventProvider. The connection point is found lazily,
+		/// released when the last helper is removed, and looked up again on the next add.
+		/// </summary>
+		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+
+		private System.Collections.ArrayList m_aEventSinkHelpers;
+
+		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+
+		private void Init()
+		{
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint anyConnectionPoint = null;
+			// Interface ID of this source event interface, which differs from the one the other
+			// provider uses.
+			System.Guid nvtIID = new System.Guid(new byte[] { 3, 67, 93, 172, 241, 93, 237, 67, 171, 10, 53, 187, 5, 122, 212, 209 });
+			m_ConnectionPointContainer.FindConnectionPoint(ref nvtIID, out anyConnectionPoint);
+			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)anyConnectionPoint;
+			m_aEventSinkHelpers = new System.Collections.ArrayList();
+			return;
+		}
+
+		public void add_OnStatus(IPsDowlEvents_OnStatusEventHandler h)
+		{
+			// Same lock shared by every add and remove on this provider.
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				IPsDowlEvents_SinkHelper sink___ = new IPsDowlEvents_SinkHelper();
+				int cookie___ = 0;
+				// If Advise throws, the helper is never recorded.
+				m_ConnectionPoint.Advise(sink___, out cookie___);
+				sink___.m_dwCookie = cookie___;
+				sink___.m_OnStatusDelegate = h;
+				m_aEventSinkHelpers.Add(sink___);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+			return;
+		}
+
+		public void remove_OnStatus(IPsDowlEvents_OnStatusEventHandler h)
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count___ = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count___)
+					{
+						IPsDowlEvents_SinkHelper temp; do
+						{
+							temp =  (IPsDowlEvents_SinkHelper) (m_aEventSinkHelpers[i]);
+							// Matches by delegate Equals and removes only the first match.
+							if ((temp.m_OnStatusDelegate != null) && (temp.m_OnStatusDelegate.Equals(h)))
+							{
+								m_aEventSinkHelpers.RemoveAt(i);
+								m_ConnectionPoint.Unadvise(temp.m_dwCookie);
+								// count___ is the count before RemoveAt, so 1 means the last
+								// helper just went.
+								if (!(count___ <= 1))
+									break;
+								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+								m_ConnectionPoint = null;
+								m_aEventSinkHelpers = null;
+								break;
+							}
+							i = ((i + 1));
+						}
+						while (!(i >= count___));
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+			return;
+		}
+
+		/// <summary>
+		/// Same steps as add_OnStatus, with the handler stored in the receive field.
+		/// </summary>
+		public void add_OnReceive(IPsDowlEvents_OnReceiveEventHandler h)
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				IPsDowlEvents_SinkHelper sink___ = new IPsDowlEvents_SinkHelper();
+				int cookie___ = 0;
+				m_ConnectionPoint.Advise(sink___, out cookie___);
+				sink___.m_dwCookie = cookie___;
+				sink___.m_OnReceiveDelegate = h;
+				m_aEventSinkHelpers.Add(sink___);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+			return;
+		}
+
+		/// <summary>
+		/// Same steps as remove_OnStatus, matching only on the receive field.
+		/// </summary>
+		public void remove_OnReceive(IPsDowlEvents_OnReceiveEventHandler h)
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count___ = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count___)
+					{
+						IPsDowlEvents_SinkHelper temp; do
+						{
+							temp =  (IPsDowlEvents_SinkHelper) (m_aEventSinkHelpers[i]);
+							if ((temp.m_OnReceiveDelegate != null) && (temp.m_OnReceiveDelegate.Equals(h)))
+							{
+								m_aEventSinkHelpers.RemoveAt(i);
+								m_ConnectionPoint.Unadvise(temp.m_dwCookie);
+								if (!(count___ <= 1))
+									break;
+								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+								m_ConnectionPoint = null;
+								m_aEventSinkHelpers = null;
+								break;
+							}
+							i = ((i + 1));
+						}
+						while (!(i >= count___));
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+			return;
+		}
+
+		/// <summary>
+		/// Same steps as add_OnStatus, with the handler stored in the auto-detect field.
+		/// </summary>
+		public void add_OnAutoDetect(IPsDowlEvents_OnAutoDetectEventHandler h)
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				IPsDowlEvents_SinkHelper sink___ = new IPsDowlEvents_SinkHelper();
+				int cookie___ = 0;
+				m_ConnectionPoint.Advise(sink___, out cookie___);
+				sink___.m_dwCookie = cookie___;
+				sink___.m_OnAutoDetectDelegate = h;
+				m_aEventSinkHelpers.Add(sink___);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+			return;
+		}
+
+		/// <summary>
+		/// Same steps as remove_OnStatus, matching only on the auto-detect field.
+		/// </summary>
+		public void remove_OnAutoDetect(IPsDowlEvents_OnAutoDetectEventHandler h)
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count___ = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count___)
+					{
+						IPsDowlEvents_SinkHelper temp; do
+						{
+							temp =  (IPsDowlEvents_SinkHelper) (m_aEventSinkHelpers[i]);
+							if ((temp.m_OnAutoDetectDelegate != null) && (temp.m_OnAutoDetectDelegate.Equals(h)))
+							{
+								m_aEventSinkHelpers.RemoveAt(i);
+								m_ConnectionPoint.Unadvise(temp.m_dwCookie);
+								if (!(count___ <= 1))
+									break;
+								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+								m_ConnectionPoint = null;
+								m_aEventSinkHelpers = null;
+								break;
+							}
+							i = ((i + 1));
+						}
+						while (!(i >= count___));
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+			return;
+		}
+
+		/// <summary>
+		/// Same steps as add_OnStatus, with the handler stored in the disconnect field.
+		/// </summary>
+		public void add_OnDisconnect(IPsDowlEvents_OnDisconnectEventHandler h)
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				IPsDowlEvents_SinkHelper sink___ = new IPsDowlEvents_SinkHelper();
+				int cookie___ = 0;
+				m_ConnectionPoint.Advise(sink___, out cookie___);
+				sink___.m_dwCookie = cookie___;
+				sink___.m_OnDisconnectDelegate = h;
+				m_aEventSinkHelpers.Add(sink___);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+			return;
+		}
+
+		/// <summary>
+		/// Same steps as remove_OnStatus, matching only on the disconnect field.
+		/// </summary>
+		public void remove_OnDisconnect(IPsDowlEvents_OnDisconnectEventHandler h)
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count___ = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count___)
+					{
+						IPsDowlEvents_SinkHelper temp; do
+						{
+							temp =  (IPsDowlEvents_SinkHelper) (m_aEventSinkHelpers[i]);
+							if ((temp.m_OnDisconnectDelegate != null) && (temp.m_OnDisconnectDelegate.Equals(h)))
+							{
+								m_aEventSinkHelpers.RemoveAt(i);
+								m_ConnectionPoint.Unadvise(temp.m_dwCookie);
+								if (!(count___ <= 1))
+									break;
+								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+								m_ConnectionPoint = null;
+								m_aEventSinkHelpers = null;
+								break;
+							}
+							i = ((i + 1));
+						}
+						while (!(i >= count___));
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+			return;
+		}
+
+		/// <summary>
+		/// Same steps as add_OnStatus, with the handler stored in the error field.
+		/// </summary>
+		public void add_OnError(IPsDowlEvents_OnErrorEventHandler h)
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				IPsDowlEvents_SinkHelper sink___ = new IPsDowlEvents_SinkHelper();
+				int cookie___ = 0;
+				m_ConnectionPoint.Advise(sink___, out cookie___);
+				sink___.m_dwCookie = cookie___;
+				sink___.m_OnErrorDelegate = h;
+				m_aEventSinkHelpers.Add(sink___);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+			return;
+		}
+
+		/// <summary>
+		/// Same steps as remove_OnStatus, matching only on the error field.
+		/// </summary>
+		public void remove_OnError(IPsDowlEvents_OnErrorEventHandler h)
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count___ = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count___)
+					{
+						IPsDowlEvents_SinkHelper temp; do
+						{
+							temp =  (IPsDowlEvents_SinkHelper) (m_aEventSinkHelpers[i]);
+							if ((temp.m_OnErrorDelegate != null) && (temp.m_OnErrorDelegate.Equals(h)))
+							{
+								m_aEventSinkHelpers.RemoveAt(i);
+								m_ConnectionPoint.Unadvise(temp.m_dwCookie);
+								if (!(count___ <= 1))
+									break;
+								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+								m_ConnectionPoint = null;
+								m_aEventSinkHelpers = null;
+								break;
+							}
+							i = ((i + 1));
+						}
+						while (!(i >= count___));
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+			return;
+		}
+
+		/// <summary>
+		/// Throws InvalidCastException if the object is not an IConnectionPointContainer.
+		/// </summary>
+		public IPsDowlEvents_EventProvider(object anObject)
+		{
+			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) anObject;
+			return;
+		}
+
+		public void Dispose()
+		{
+			Finalize();
+			System.GC.SuppressFinalize(this);
+			return;
+		}
+	}
+}
