@@ -69,6 +69,24 @@ namespace ex518_ps_downloader
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Creates both controls by their ProgIDs and subscribes the handlers below to their events.
+        /// </summary>
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            PsDowl = (IoNvtAx.PsDowl)Microsoft.VisualBasic.Interaction.CreateObject("IoNvtAx.PsDowl");
+            Udps = (UdpsAx.Udps)Microsoft.VisualBasic.Interaction.CreateObject("UdpsAx.Udps");
+            PsDowl.OnStatus += new IPsDowlEvents_OnStatusEventHandler(PsDowl_OnStatus);
+            PsDowl.OnReceive += new IPsDowlEvents_OnReceiveEventHandler(PsDowl_OnReceive);
+            PsDowl.OnAutoDetect += new IPsDowlEvents_OnAutoDetectEventHandler(PsDowl_OnAutoDetect);
+            PsDowl.OnDisconnect += new IPsDowlEvents_OnDisconnectEventHandler(PsDowl_OnDisconnect);
+            PsDowl.OnError += new IPsDowlEvents_OnErrorEventHandler(PsDowl_OnError);
+            Udps.OnSearching += new IUdpsEvents_OnSearchingEventHandler(Udps_OnSearching);
+            Udps.OnSearch += new IUdpsEvents_OnSearchEventHandler(Udps_OnSearch);
+            Udps.OnError += new IUdpsEvents_OnErrorEventHandler(Udps_OnError);
+            UpdateGUI();
+        }
+
         void LogMessage(string AMsg)
         {
             LogListBox.Items.Add(AMsg);
@@ -78,15 +96,15 @@ namespace ex518_ps_downloader
         {
             // IsOn is true only while the downloader is idle (status Off). Every setting below
             // stays editable only in that state, so nothing changes under a running session.
-            bool IsOn = PsDowl.GetStatus() == PsDowlStatusT.Off;
+            bool IsOn = PsDowl.GetStatus() == PsDowlStatusT.PSDOWL_STATUS_CLOSE;
             if (ServerCheckBox.Checked)
             {
                 switch (PsDowl.GetStatus())
                 {
-                    case PsDowlStatusT.Off:
+                    case PsDowlStatusT.PSDOWL_STATUS_CLOSE:
                         GetButton.Text = "&Listen";
                         break;
-                    case PsDowlStatusT.Listen:
+                    case PsDowlStatusT.PSDOWL_STATUS_LISTEN:
                         GetButton.Text = "&Close";
                         break;
                     default:
@@ -240,15 +258,15 @@ namespace ex518_ps_downloader
             // Precedence is autodetect, then RepBuf; anything else falls back to Raw.
             if (rbAutodetect.Checked)
             {
-                PsDowl.Mode = PsDowlModeT.Autodetect;
+                PsDowl.Mode = PsDowlModeT.PSDOWL_MODE_AUTO;
             }
             else if (rbRepBuf.Checked)
             {
-                PsDowl.Mode = PsDowlModeT.RepBuf;
+                PsDowl.Mode = PsDowlModeT.PSDOWL_MODE_REPBUF;
             }
             else
             {
-                PsDowl.Mode = PsDowlModeT.Raw;
+                PsDowl.Mode = PsDowlModeT.PSDOWL_MODE_RAW;
             }
         }
 
@@ -261,7 +279,7 @@ namespace ex518_ps_downloader
         {
             switch (PsDowl.GetStatus())
             {
-                case PsDowlStatusT.Off:
+                case PsDowlStatusT.PSDOWL_STATUS_CLOSE:
                     LogListBox.Clear();
                     GUIToObject();
                     if (ServerCheckBox.Checked)
@@ -271,7 +289,7 @@ namespace ex518_ps_downloader
                         PsDowl.Get();
                     }
                     break;
-                case PsDowlStatusT.Listen:
+                case PsDowlStatusT.PSDOWL_STATUS_LISTEN:
                     PsDowl.Close();
                     break;
                 default:
@@ -338,16 +356,16 @@ namespace ex518_ps_downloader
         {
             switch (AStatus)
             {
-                case PsDowlStatusT.Connect:
+                case PsDowlStatusT.PSDOWL_STATUS_CONNECTING:
                     StatusBar.Text = "Connecting...";
                     LogMessage("Connecting to device " + AIP + ":" + APort.ToString() + "..");
                     Counter = 0;
                     CountLabel.Text = Counter.ToString() + " bytes";
                     AutoLabel.Text = "-";
                     break;
-                case PsDowlStatusT.Download:
-                case PsDowlStatusT.DownloadAll:
-                case PsDowlStatusT.Delete:
+                case PsDowlStatusT.PSDOWL_STATUS_DOWNLOAD:
+                case PsDowlStatusT.PSDOWL_STATUS_DOWNLOAD_ALL:
+                case PsDowlStatusT.PSDOWL_STATUS_DELETE:
                     StatusBar.Text = "Connected";
                     // Server holds the value pushed by GUIToObject when the session began, not the
                     // live checkbox.
@@ -360,7 +378,7 @@ namespace ex518_ps_downloader
                     LogMessage("Please, wait...");
                     break;
 
-                case PsDowlStatusT.Listen:
+                case PsDowlStatusT.PSDOWL_STATUS_LISTEN:
                     StatusBar.Text = "Listen";
                     LogMessage("Listening on port " + APort.ToString() + " successfully");
                     Counter = 0;
@@ -368,7 +386,7 @@ namespace ex518_ps_downloader
                     AutoLabel.Text = "-";
                     break;
 
-                case PsDowlStatusT.Off:
+                case PsDowlStatusT.PSDOWL_STATUS_CLOSE:
                     StatusBar.Text = "Close";
                     LogMessage("Close server listening on port " + APort.ToString());
                     break;
@@ -439,13 +457,13 @@ namespace ex518_ps_downloader
             {
                 switch (AStatus)
                 {
-                    case PsDowlStatusT.Download:
+                    case PsDowlStatusT.PSDOWL_STATUS_DOWNLOAD:
                         LogMessage("Download data was sufccessful");
                         break;
-                    case PsDowlStatusT.DownloadAll:
+                    case PsDowlStatusT.PSDOWL_STATUS_DOWNLOAD_ALL:
                         LogMessage("Download all data was sufccessful");
                         break;
-                    case PsDowlStatusT.Delete:
+                    case PsDowlStatusT.PSDOWL_STATUS_DELETE:
                         LogMessage("Delete buffer was sufccessful");
                         break;
                 }
@@ -457,21 +475,21 @@ namespace ex518_ps_downloader
         {
             switch (ACode)
             {
-                case PsDowlErrorT.Connect:
+                case PsDowlErrorT.PSDOWL_ERROR_CONNECT:
                     // IP and Port are the values last pushed by GUIToObject, which may differ from
                     // the current edits.
                     LogMessage("Error: Connect to device " + PsDowl.IP + ":" + PsDowl.Port.ToString() + " failed");
                     break;
 
-                case PsDowlErrorT.Listen:
+                case PsDowlErrorT.PSDOWL_ERROR_LISTEN:
                     LogMessage("Error: Listening on port " + PsDowl.Port.ToString() + " failed");
                     break;
 
-                case PsDowlErrorT.Auth:
+                case PsDowlErrorT.PSDOWL_ERROR_TEA_AUTH:
                     LogMessage("Error: Authorization failed");
                     break;
 
-                case PsDowlErrorT.Tea:
+                case PsDowlErrorT.PSDOWL_ERROR_TEA_AUTH_EXPECT:
                     LogMessage("Error: Probably the device expects authorization");
                     break;
 

@@ -416,6 +416,12 @@ namespace UdpsAx
         {
             global::System.GC.SuppressFinalize(this);
         }
+
+        event IUdpsEvents_OnSearchEventHandler IUdpsEvents_Event.OnSearch { add { add_OnSearch(value); } remove { remove_OnSearch(value); } }
+
+        event IUdpsEvents_OnSearchingEventHandler IUdpsEvents_Event.OnSearching { add { add_OnSearching(value); } remove { remove_OnSearching(value); } }
+
+        event IUdpsEvents_OnErrorEventHandler IUdpsEvents_Event.OnError { add { add_OnError(value); } remove { remove_OnError(value); } }
     }
 
     /// <summary>
@@ -458,6 +464,40 @@ namespace UdpsAx
         [global::System.Runtime.InteropServices.DispId(9)]
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         UdpsStatusT GetStatus();
+
+        /// <summary>
+        /// The address and TCP port of the device the last GetDevice selected.
+        /// </summary>
+        string IP { [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+
+        int Port { get; }
+    }
+
+    /// <summary>
+    /// The control as the program uses it: its methods and properties together with its events.
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComVisible(true)]
+    [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
+    public interface Udps : IUdps, IUdpsEvents_Event
+    {
+    }
+
+    /// <summary>
+    /// The events the program subscribes to; on Windows the runtime routes them through
+    /// IUdpsEvents_EventProvider to the control's IUdpsEvents connection point.
+    /// </summary>
+    [global::System.Runtime.InteropServices.Guid("0ACBCCE9-ABB7-4A12-8A4E-AFB41DDA13BD")]
+    [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    [global::System.Runtime.InteropServices.ComVisible(false)]
+    [global::System.Runtime.InteropServices.ComEventInterface(typeof(IUdpsEvents), typeof(IUdpsEvents_EventProvider))]
+    public interface IUdpsEvents_Event
+    {
+        event IUdpsEvents_OnSearchEventHandler OnSearch;
+
+        event IUdpsEvents_OnSearchingEventHandler OnSearching;
+
+        event IUdpsEvents_OnErrorEventHandler OnError;
     }
 
     /// <summary>
@@ -551,6 +591,16 @@ namespace UdpsAx
         [global::System.Runtime.InteropServices.DispId(9)]
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern UdpsStatusT GetStatus();
+
+        public virtual extern string IP { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+
+        public virtual extern int Port { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+        public virtual extern event IUdpsEvents_OnSearchEventHandler OnSearch;
+
+        public virtual extern event IUdpsEvents_OnSearchingEventHandler OnSearching;
+
+        public virtual extern event IUdpsEvents_OnErrorEventHandler OnError;
     }
 
     /// <summary>

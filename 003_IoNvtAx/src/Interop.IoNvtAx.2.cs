@@ -78,92 +78,6 @@ namespace IoNvtAx
         IONVT_EVENT_INPUT_CHANGE,  
     }
 
-    // Guid for the interface IIoNvt
-    [System.Runtime.InteropServices.ComVisible(true)]
-    [System.Runtime.InteropServices.TypeLibType(((short)(256)))]
-    [System.Runtime.InteropServices.InterfaceType(((short)(1)))]
-    [System.Runtime.InteropServices.Guid("0D23AB69-496A-4258-AD33-CE6B08F988D6")]
-    public interface IIoNvt
-    {
-        [DispId(3)]
-        int Open();
-
-        [DispId(4)]
-        int Close();
-
-        [DispId(9)]
-        int SetOutputs([In] int Value, [In] int Timeout);
-
-        [DispId(10)]
-        int SetOutputPin([In] int PinNum, [In] int Value, [In] int Timeout);
-
-        [DispId(11)]
-        int GetInputs([In] int Timeout);
-
-        [DispId(12)]
-        int GetOutputs([In] int Timeout);
-
-        [DispId(13)]
-        int SetOutputsB([In] int Value, [In] int Timeout);
-
-        [DispId(14)]
-        int SetOutputPinB([In] int PinNum, [In] int Value, [In] int Timeout);
-
-        /// <summary>
-        /// The B variants return the value through an out parameter, while the plain Get calls
-        /// return only an int, with any read value arriving later through OnBinaryEvent.
-        /// </summary>
-        [DispId(15)]
-        int GetInputsB(out int Value, [In] int Timeout);
-
-        [DispId(16)]
-        int GetOutputsB(out int Value, [In] int Timeout);
-
-        /// <summary>
-        /// AGlobal is passed as int rather than bool to match the COM signature.
-        /// </summary>
-        [DispId(1)]
-        void GetLastError(out int ASdkCode, out int ASysCode, [MarshalAs(UnmanagedType.BStr)] out string ASdkDesc, [MarshalAs(UnmanagedType.BStr)] out string ASysDesc, [In] int AGlobal);
-
-        [DispId(5)]
-        IoNvtStatusT GetStatus();
-
-        /// <summary>
-        /// Read hands back a variant holding a byte safe array through AData; ASize is the number
-        /// of bytes requested, and the int result is the call status.
-        /// </summary>
-        [DispId(7)]
-        int Read([MarshalAs(UnmanagedType.Struct, SafeArraySubType=VarEnum.VT_UI1)] out object AData, [In] int ASize);
-
-        /// <summary>
-        /// WriteArray takes the data by ref because the COM signature passes the variant by
-        /// reference; it should hold a byte safe array to match VT_UI1.
-        /// </summary>
-        [DispId(17)]
-        int WriteArray([In, MarshalAs(UnmanagedType.Struct, SafeArraySubType=VarEnum.VT_UI1)] ref object AData);
-
-        [DispId(19)]
-        int GetSerial([In] int ATimeout);
-
-        /// <summary>
-        /// SetSerial passes the struct by reference, so the field order and Pack=4 layout of
-        /// IoNvtSerialT must match the component's structure.
-        /// </summary>
-        [DispId(20)]
-        int SetSerial([In] ref IoNvtSerialT ASerial, [In] int ATimeout);
-
-        /// <summary>
-        /// ReadArray returns the byte array as its result instead of through an out parameter like
-        /// Read.
-        /// </summary>
-        [DispId(21)]
-        [return: MarshalAs(UnmanagedType.Struct, SafeArraySubType=VarEnum.VT_UI1)]
-        object ReadArray([In] int ASize);
-
-        [DispId(22)]
-        int WriteStr([In, MarshalAs(UnmanagedType.BStr)] string AData);
-    }
-
     // Guid for the interface IoNvt
     [System.Runtime.InteropServices.ComVisible(true)]
     [System.Runtime.InteropServices.InterfaceType(((short)(2)))]
@@ -440,6 +354,24 @@ namespace IoNvtAx
         [DispId(7)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         PsDowlStatusT GetStatus();
+
+        /// <summary>
+        /// The session settings the next Get, GetAll, Delete or Listen uses: the device address,
+        /// the port, the TEA, server and NVT flags (0 or 1), the TEA keys and the mode.
+        /// </summary>
+        string IP { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
+        int Port { get; [param: In] set; }
+
+        int Tea { get; [param: In] set; }
+
+        int Server { get; [param: In] set; }
+
+        int Nvt { get; [param: In] set; }
+
+        string TeaKeys { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
+        PsDowlModeT Mode { get; [param: In] set; }
     }
 
     // Enums
@@ -465,7 +397,7 @@ namespace IoNvtAx
     public enum PsDowlModeT
     {
         /// <summary>
-        /// PsDowlModeT is not used by any member declared here.
+        /// IPsDowl.Mode takes these values; AUTO follows the settings the device reports.
         /// </summary>
         PSDOWL_MODE_RAW,   
         PSDOWL_MODE_REPBUF,   
@@ -531,7 +463,7 @@ namespace IoNvtAx
     [Guid("BA5370C6-25FF-4DC3-A8D1-963EC557C19A")]
     [ComVisible(true)]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
-    public interface PsDowl : IPsDowl
+    public interface PsDowl : IPsDowl, IPsDowlEvents_Event
     {
     }
 
@@ -587,6 +519,30 @@ namespace IoNvtAx
         [DispId(7)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern PsDowlStatusT GetStatus();
+
+        public virtual extern string IP { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
+        public virtual extern int Port { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
+
+        public virtual extern int Tea { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
+
+        public virtual extern int Server { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
+
+        public virtual extern int Nvt { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
+
+        public virtual extern string TeaKeys { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
+        public virtual extern PsDowlModeT Mode { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
+
+        public virtual extern event IPsDowlEvents_OnStatusEventHandler OnStatus;
+
+        public virtual extern event IPsDowlEvents_OnReceiveEventHandler OnReceive;
+
+        public virtual extern event IPsDowlEvents_OnAutoDetectEventHandler OnAutoDetect;
+
+        public virtual extern event IPsDowlEvents_OnDisconnectEventHandler OnDisconnect;
+
+        public virtual extern event IPsDowlEvents_OnErrorEventHandler OnError;
     }
 
     // Event interface IoNvtAx.IPsDowlEvents
@@ -594,8 +550,18 @@ namespace IoNvtAx
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
+    [ComEventInterface(typeof(IPsDowlEvents), typeof(IPsDowlEvents_EventProvider))]
     public interface IPsDowlEvents_Event
     {
+        event IPsDowlEvents_OnStatusEventHandler OnStatus;
+
+        event IPsDowlEvents_OnReceiveEventHandler OnReceive;
+
+        event IPsDowlEvents_OnAutoDetectEventHandler OnAutoDetect;
+
+        event IPsDowlEvents_OnDisconnectEventHandler OnDisconnect;
+
+        event IPsDowlEvents_OnErrorEventHandler OnError;
     }
 
     // Delegates to handle events for the IoNvtAx.IPsDowlEvents event interface

@@ -45,6 +45,10 @@ namespace IoNvtAx
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		int SetOutputPinB([In()] int PinNum, [In()] int Value, [In()] int Timeout);
 
+		/// <summary>
+		/// The B variants return the value through an out parameter, while the plain Get calls
+		/// return only an int, with any read value arriving later through OnBinaryEvent.
+		/// </summary>
 		[DispId(15)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		int GetInputsB(out int Value, [In()] int Timeout);
@@ -55,6 +59,7 @@ namespace IoNvtAx
 
 		/// <summary>
 		/// Both descriptions come back as BSTRs, which the marshaller converts to strings.
+		/// AGlobal is passed as int rather than bool to match the COM signature.
 		/// </summary>
 		[DispId(1)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -69,24 +74,38 @@ namespace IoNvtAx
 		/// <summary>
 		/// UnmanagedType.Struct marshals AData as a VARIANT, so the caller gets whatever it holds,
 		/// boxed as object.
+		/// Read hands back a variant holding a byte safe array through AData; ASize is the number
+		/// of bytes requested, and the int result is the call status.
 		/// </summary>
 		[DispId(7)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		int Read([MarshalAs(UnmanagedType.Struct)] out object AData, [In()] int ASize);
+		int Read([MarshalAs(UnmanagedType.Struct, SafeArraySubType=VarEnum.VT_UI1)] out object AData, [In()] int ASize);
 
+		/// <summary>
+		/// WriteArray takes the data by ref because the COM signature passes the variant by
+		/// reference; it should hold a byte safe array to match VT_UI1.
+		/// </summary>
 		[DispId(17)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		int WriteArray([In(), MarshalAs(UnmanagedType.Struct)] ref object AData);
+		int WriteArray([In(), MarshalAs(UnmanagedType.Struct, SafeArraySubType=VarEnum.VT_UI1)] ref object AData);
 
 		[DispId(19)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		int GetSerial([In()] int ATimeout);
 
+		/// <summary>
+		/// SetSerial passes the struct by reference, so the field order and Pack=4 layout of
+		/// IoNvtSerialT must match the component's structure.
+		/// </summary>
 		[DispId(20)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		int SetSerial([In()] ref IoNvtSerialT ASerial, [In()] int ATimeout);
 
-		[return: MarshalAs(UnmanagedType.Struct)]
+		/// <summary>
+		/// ReadArray returns the byte array as its result instead of through an out parameter like
+		/// Read.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.Struct, SafeArraySubType=VarEnum.VT_UI1)]
 		[DispId(21)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		object ReadArray([In()] int ASize);

@@ -964,4 +964,69 @@ namespace IoNvtAx
 			return;
 		}
 	}
+
+	// The missing parts of both providers: the cleanup Dispose runs, and the events that
+	// IPsDowlEvents_Event declares, implemented through the add_ and remove_ methods.
+	internal sealed partial class IIoNvtEvents_EventProvider
+	{
+		/// <summary>
+		/// Unadvises every helper still in the list, releases the connection point and clears both
+		/// fields, so a later add starts again from Init.
+		/// </summary>
+		private void Finalize()
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IIoNvtEvents_SinkHelper sink___ in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(sink___.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+		}
+	}
+
+	internal sealed partial class IPsDowlEvents_EventProvider
+	{
+		event IPsDowlEvents_OnStatusEventHandler IPsDowlEvents_Event.OnStatus { add { add_OnStatus(value); } remove { remove_OnStatus(value); } }
+
+		event IPsDowlEvents_OnReceiveEventHandler IPsDowlEvents_Event.OnReceive { add { add_OnReceive(value); } remove { remove_OnReceive(value); } }
+
+		event IPsDowlEvents_OnAutoDetectEventHandler IPsDowlEvents_Event.OnAutoDetect { add { add_OnAutoDetect(value); } remove { remove_OnAutoDetect(value); } }
+
+		event IPsDowlEvents_OnDisconnectEventHandler IPsDowlEvents_Event.OnDisconnect { add { add_OnDisconnect(value); } remove { remove_OnDisconnect(value); } }
+
+		event IPsDowlEvents_OnErrorEventHandler IPsDowlEvents_Event.OnError { add { add_OnError(value); } remove { remove_OnError(value); } }
+
+		/// <summary>
+		/// Same cleanup as IIoNvtEvents_EventProvider.Finalize.
+		/// </summary>
+		private void Finalize()
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IPsDowlEvents_SinkHelper sink___ in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(sink___.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+		}
+	}
 }

@@ -234,4 +234,47 @@ namespace PosDamAx {
     
     public float Calib;
   }
+  
+  /// <summary>
+  /// The type library's members of these enums are not known here, and no code names one, so they
+  /// declare none; a value from the component still passes through as its number.
+  /// </summary>
+  public enum IoXmlStatusEventT {
+  }
+  
+  public enum IoXmlStatusT {
+  }
+  
+  public enum IoXmlErrorT {
+  }
+  
+  public enum PosLogStatusEventT {
+  }
+  
+  public enum PosLogStatusT {
+  }
+  
+  public enum PosLogErrorT {
+  }
+  
+  public enum PosLogRecTypeT {
+  }
+  
+  public enum PosLogRecGroupT {
+  }
+  
+  public enum SnmpTrapsAlarmDescT {
+  }
+  
+  public enum SnmpTrapsSensStateT {
+  }
+  
+  public enum SnmpTrapsAgentTypeT {
+  }
+  
+  public enum SnmpTrapsStatusT {
+  }
+  
+  public enum SnmpTrapsCodeT {
+  }
 }

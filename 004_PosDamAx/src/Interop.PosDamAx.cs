@@ -495,4 +495,88 @@ namespace PosDamAx
 		[DispId(3)]
 		void Stop();
 	}
+	/// <summary>
+	/// The trap source interface, dispatch only like the others. The type library's DispIds for
+	/// it are not known here, so none are given.
+	/// </summary>
+	[TypeLibType(4096)]
+	[Guid("04F25870-33C5-4081-B284-00C19074C582")]
+	[ComImport]
+	[InterfaceType(2)]
+	public interface ISnmpTrapsEvents
+	{
+		void OnInput([In][MarshalAs(UnmanagedType.BStr)] string IpAddress, [In] bool Switch1, [In] bool Switch2, [In] int Analog, [In][MarshalAs(UnmanagedType.BStr)] string MacAddress, [In] int Time, [In][MarshalAs(UnmanagedType.BStr)] string Timestamp, [In][MarshalAs(UnmanagedType.BStr)] string Ip);
+		void OnAlarm([In] bool Dcd, [In] int Type, [In] SnmpTrapsAlarmDescT Description, [In] int Priority, [In][MarshalAs(UnmanagedType.BStr)] string Timestamp, [In][MarshalAs(UnmanagedType.BStr)] string Ip, [In] int Trap, [In][MarshalAs(UnmanagedType.BStr)] string Group, [In][MarshalAs(UnmanagedType.BStr)] string Adapter);
+		void OnSensor([In][MarshalAs(UnmanagedType.BStr)] string IpAddress, [In] int DeviceNo, [In] SnmpTrapsSensStateT State, [In] double Value, [In] SnmpTrapsUnitT Unit, [In] int Alarm, [In][MarshalAs(UnmanagedType.BStr)] string Timestamp, [In] int Time, [In][MarshalAs(UnmanagedType.BStr)] string Group, [In][MarshalAs(UnmanagedType.BStr)] string Ip);
+		void OnAgent([In] SnmpTrapsAgentTypeT AgentType, [In][MarshalAs(UnmanagedType.BStr)] string IpAddress, [In] int Version, [In][MarshalAs(UnmanagedType.BStr)] string Timestamp, [In][MarshalAs(UnmanagedType.BStr)] string Ip);
+		void OnStatus([In] SnmpTrapsStatusT AStatus, [In] SnmpTrapsCodeT ACode);
+	}
+	[ComVisible(false)]
+	public delegate void ISnmpTrapsEvents_OnAgentEventHandler([In] SnmpTrapsAgentTypeT AgentType, [In][MarshalAs(UnmanagedType.BStr)] string IpAddress, [In] int Version, [In][MarshalAs(UnmanagedType.BStr)] string Timestamp, [In][MarshalAs(UnmanagedType.BStr)] string Ip);
+	[ComVisible(false)]
+	public delegate void ISnmpTrapsEvents_OnAlarmEventHandler([In] bool Dcd, [In] int Type, [In] SnmpTrapsAlarmDescT Description, [In] int Priority, [In][MarshalAs(UnmanagedType.BStr)] string Timestamp, [In][MarshalAs(UnmanagedType.BStr)] string Ip, [In] int Trap, [In][MarshalAs(UnmanagedType.BStr)] string Group, [In][MarshalAs(UnmanagedType.BStr)] string Adapter);
+	[ComVisible(false)]
+	public delegate void ISnmpTrapsEvents_OnInputEventHandler([In][MarshalAs(UnmanagedType.BStr)] string IpAddress, [In] bool Switch1, [In] bool Switch2, [In] int Analog, [In][MarshalAs(UnmanagedType.BStr)] string MacAddress, [In] int Time, [In][MarshalAs(UnmanagedType.BStr)] string Timestamp, [In][MarshalAs(UnmanagedType.BStr)] string Ip);
+	[ComVisible(false)]
+	public delegate void ISnmpTrapsEvents_OnSensorEventHandler([In][MarshalAs(UnmanagedType.BStr)] string IpAddress, [In] int DeviceNo, [In] SnmpTrapsSensStateT State, [In] double Value, [In] SnmpTrapsUnitT Unit, [In] int Alarm, [In][MarshalAs(UnmanagedType.BStr)] string Timestamp, [In] int Time, [In][MarshalAs(UnmanagedType.BStr)] string Group, [In][MarshalAs(UnmanagedType.BStr)] string Ip);
+	[ComVisible(false)]
+	public delegate void ISnmpTrapsEvents_OnStatusEventHandler([In] SnmpTrapsStatusT AStatus, [In] SnmpTrapsCodeT ACode);
+	/// <summary>
+	/// The events of IoXmlEvents; empty, since no code subscribes to them.
+	/// </summary>
+	[Guid("6C116A25-2C31-4665-BD99-8C8742607A05")]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	[ComVisible(false)]
+	public interface IIoXmlEvents_Event
+	{
+	}
+	/// <summary>
+	/// The events of PosLogEvents; empty, since no code subscribes to them.
+	/// </summary>
+	[Guid("6AB6A3EF-C56A-4C4C-B19F-CB4DB13E2552")]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	[ComVisible(false)]
+	public interface IPosLogEvents_Event
+	{
+	}
+	/// <summary>
+	/// The events of SnmpTrapsEvents; empty, since no code subscribes to them.
+	/// </summary>
+	[Guid("04F25870-33C5-4081-B284-00C19074C582")]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	[ComVisible(false)]
+	public interface ISnmpTrapsEvents_Event
+	{
+	}
+	internal sealed partial class IIoXmlEvents_EventProvider
+	{
+		/// <summary>
+		/// Unadvises every sink still in the list, releases the connection point and clears both
+		/// fields, so a later add starts again from Init.
+		/// </summary>
+		private void ReleaseSinks()
+		{
+			Monitor.Enter(this);
+			try
+			{
+				if (this.m_ConnectionPoint != null)
+				{
+					foreach (IIoXmlEvents_SinkHelper sink in this.m_aEventSinkHelpers)
+					{
+						this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
+		}
+	}
 }

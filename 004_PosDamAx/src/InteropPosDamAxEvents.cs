@@ -934,4 +934,62 @@ namespace PosDamAx
             this.m_OnErrorDelegate = null;
         }
     }
+
+    internal sealed partial class IPosLogEvents_EventProvider
+    {
+        /// <summary>
+        /// The cleanup Dispose runs: unadvises every helper still in the list, releases the
+        /// connection point and clears both fields, so a later add starts again from Init.
+        /// </summary>
+        private void Finalize()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.pConnectionPoint != null)
+                {
+                    foreach (IPosLogEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+                    {
+                        this.pConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.pConnectionPoint);
+                    this.pConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+    }
+
+    internal sealed partial class ISnmpTrapsEvents_EventProvider
+    {
+        /// <summary>
+        /// The cleanup Dispose runs: unadvises every helper still in the list, releases the
+        /// connection point and clears both fields, so a later add starts again from Init.
+        /// </summary>
+        private void Finalize()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.pConnectionPoint != null)
+                {
+                    foreach (ISnmpTrapsEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+                    {
+                        this.pConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.pConnectionPoint);
+                    this.pConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+    }
 }
