@@ -2,7 +2,6 @@ using System.Linq;
 using Xunit;
 
 /// <summary>Form1's client jobs against the device stand-in: Download, Download All, Delete.</summary>
-[Collection("Form")]
 public class DownloadTests
 {
     [Fact]

@@ -14,10 +14,9 @@ class FakeConnectionPoint : IConnectionPointContainer, IConnectionPoint
 
     public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP) { Requested = riid; ppCP = this; }
     public void Advise(object pUnkSink, out int pdwCookie) { pdwCookie = next++; Sinks.Add(pdwCookie, pUnkSink); }
-    public void Unadvise(int dwCookie) { Assert(Sinks.Remove(dwCookie)); }
+    public void Unadvise(int dwCookie) { if (!Sinks.Remove(dwCookie)) throw new ArgumentException("unknown cookie"); }
     public void Fire<T>(Action<T> call) { foreach (object sink in new List<object>(Sinks.Values)) call((T)sink); }
 
-    static void Assert(bool known) { if (!known) throw new ArgumentException("unknown cookie"); }
     public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum) { throw new NotSupportedException(); }
     public void GetConnectionInterface(out Guid pIID) { throw new NotSupportedException(); }
     public void GetConnectionPointContainer(out IConnectionPointContainer ppCPC) { throw new NotSupportedException(); }

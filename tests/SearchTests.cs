@@ -5,7 +5,6 @@ using UdpSearchF;
 using Xunit;
 
 /// <summary>Form1's device search through the Udps stand-in and the search dialog.</summary>
-[Collection("Form")]
 public class SearchTests
 {
     /// <summary>

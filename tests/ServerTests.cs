@@ -7,7 +7,6 @@ using StandIn;
 using Xunit;
 
 /// <summary>Form1 as a TCP server the device stand-in connects to: Listen, Close, Disconnect.</summary>
-[Collection("Form")]
 public class ServerTests
 {
     static FormDriver Listening(out int APort)

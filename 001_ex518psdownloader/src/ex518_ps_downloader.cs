@@ -94,7 +94,7 @@ namespace ex518_ps_downloader
 
         void UpdateGUI()
         {
-            // IsOn is true only while the downloader is idle (status Off). Every setting below
+            // IsOn is true only while the downloader is idle (status PSDOWL_STATUS_CLOSE). Every setting below
             // stays editable only in that state, so nothing changes under a running session.
             bool IsOn = PsDowl.GetStatus() == PsDowlStatusT.PSDOWL_STATUS_CLOSE;
             if (ServerCheckBox.Checked)
