@@ -21,7 +21,7 @@ namespace StandIn
         /// <summary>One connection to a device, with the settings it was started with.</summary>
         sealed class Session
         {
-            public TcpClient Client = new TcpClient();
+            public TcpClient Client;
             public string IP;
             public int Port;
             public PsDowlStatusT Status;
@@ -77,14 +77,14 @@ namespace StandIn
             return Connect(PsDowlStatusT.PSDOWL_STATUS_DELETE, "DEL");
         }
 
-        Session NewSession(string AIP, int APort, PsDowlStatusT AStatus, string ACommand)
+        Session NewSession(TcpClient AClient, string AIP, int APort, PsDowlStatusT AStatus, string ACommand)
         {
-            return new Session { IP = AIP, Port = APort, Status = AStatus, Command = ACommand, Mode = Mode, Tea = Tea, Nvt = Nvt, TeaKeys = TeaKeys };
+            return new Session { Client = AClient, IP = AIP, Port = APort, Status = AStatus, Command = ACommand, Mode = Mode, Tea = Tea, Nvt = Nvt, TeaKeys = TeaKeys };
         }
 
         int Connect(PsDowlStatusT AStatus, string ACommand)
         {
-            Session s = session = NewSession(IP, Port, AStatus, ACommand);
+            Session s = session = NewSession(new TcpClient(), IP, Port, AStatus, ACommand);
             status = PsDowlStatusT.PSDOWL_STATUS_CONNECTING;
             OnStatus?.Invoke(s.IP, s.Port, status);
             new Thread(() =>
@@ -135,8 +135,7 @@ namespace StandIn
                 {
                     TcpClient client = AListener.AcceptTcpClient();
                     var from = (IPEndPoint)client.Client.RemoteEndPoint;
-                    Session s = NewSession(from.Address.ToString(), from.Port, PsDowlStatusT.PSDOWL_STATUS_DOWNLOAD, "GET");
-                    s.Client = client;
+                    Session s = NewSession(client, from.Address.ToString(), from.Port, PsDowlStatusT.PSDOWL_STATUS_DOWNLOAD, "GET");
                     sync.BeginInvoke((MethodInvoker)(() =>
                     {
                         if (listener != AListener)
