@@ -64,9 +64,9 @@ public class EventProviderTests
     [Fact]
     public void IoNvtHandlerGetsOnlyItsOwnEvent()
     {
-        var provider = new IIoNvtEvents_EventProvider(cp);
-        provider.add_OnReceive(size => got.Add("receive " + size));
-        provider.add_OnError(code => got.Add("error"));
+        IIoNvtEvents_Event events = new IIoNvtEvents_EventProvider(cp);
+        events.OnReceive += size => got.Add("receive " + size);
+        events.OnError += code => got.Add("error");
         cp.Fire<IIoNvtEvents>(s => s.OnReceive(3));
         Assert.Equal(typeof(IIoNvtEvents).GUID, cp.Requested);
         Assert.Equal(new[] { "receive 3" }, got);
@@ -75,12 +75,12 @@ public class EventProviderTests
     [Fact]
     public void IoXmlHandlerGetsOnlyItsOwnEventAndRemoveUnadvisesOnlyItsSink()
     {
-        var provider = new IIoXmlEvents_EventProvider(cp);
+        IIoXmlEvents_Event events = new IIoXmlEvents_EventProvider(cp);
         IIoXmlEvents_OnValuesXmlEventHandler values = count => got.Add("values " + count);
-        provider.add_OnValuesXml(values);
-        provider.add_OnSetupXml((status, count) => got.Add("setup " + count));
+        events.OnValuesXml += values;
+        events.OnSetupXml += (status, count) => got.Add("setup " + count);
         cp.Fire<IIoXmlEvents>(s => s.OnSetupXml(0, 4));
-        provider.remove_OnValuesXml(values);
+        events.OnValuesXml -= values;
         cp.Fire<IIoXmlEvents>(s => s.OnValuesXml(5));
         Assert.Equal(typeof(IIoXmlEvents).GUID, cp.Requested);
         Assert.Single(cp.Sinks);
@@ -90,9 +90,9 @@ public class EventProviderTests
     [Fact]
     public void PosLogHandlerGetsOnlyItsOwnEvent()
     {
-        var provider = new IPosLogEvents_EventProvider(cp);
-        provider.add_OnDownload((csv, count) => got.Add("download " + csv + " " + count));
-        provider.add_OnDelete(all => got.Add("delete"));
+        IPosLogEvents_Event events = new IPosLogEvents_EventProvider(cp);
+        events.OnDownload += (csv, count) => got.Add("download " + csv + " " + count);
+        events.OnDelete += all => got.Add("delete");
         cp.Fire<IPosLogEvents>(s => s.OnDownload(1, 12));
         Assert.Equal(typeof(IPosLogEvents).GUID, cp.Requested);
         Assert.Equal(new[] { "download 1 12" }, got);
@@ -101,9 +101,9 @@ public class EventProviderTests
     [Fact]
     public void SnmpTrapsHandlerGetsOnlyItsOwnEvent()
     {
-        var provider = new ISnmpTrapsEvents_EventProvider(cp);
-        provider.add_OnAgent((type, ip, version, stamp, from) => got.Add("agent " + ip + " " + version));
-        provider.add_OnInput((ip, s1, s2, analog, mac, time, stamp, from) => got.Add("input"));
+        ISnmpTrapsEvents_Event events = new ISnmpTrapsEvents_EventProvider(cp);
+        events.OnAgent += (type, ip, version, stamp, from) => got.Add("agent " + ip + " " + version);
+        events.OnInput += (ip, s1, s2, analog, mac, time, stamp, from) => got.Add("input");
         cp.Fire<ISnmpTrapsEvents>(s => s.OnAgent(0, "127.0.0.2", 2, "now", "127.0.0.1"));
         Assert.Equal(typeof(ISnmpTrapsEvents).GUID, cp.Requested);
         Assert.Equal(new[] { "agent 127.0.0.2 2" }, got);

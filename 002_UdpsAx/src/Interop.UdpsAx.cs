@@ -421,6 +421,10 @@ namespace UdpsAx
 
         event IUdpsEvents_OnSearchingEventHandler IUdpsEvents_Event.OnSearching { add { add_OnSearching(value); } remove { remove_OnSearching(value); } }
 
+        event IUdpsEvents_OnSetupRunningEventHandler IUdpsEvents_Event.OnSetupRunning { add { add_OnSetupRunning(value); } remove { remove_OnSetupRunning(value); } }
+
+        event IUdpsEvents_OnSetupEventHandler IUdpsEvents_Event.OnSetup { add { add_OnSetup(value); } remove { remove_OnSetup(value); } }
+
         event IUdpsEvents_OnErrorEventHandler IUdpsEvents_Event.OnError { add { add_OnError(value); } remove { remove_OnError(value); } }
     }
 
@@ -496,6 +500,10 @@ namespace UdpsAx
         event IUdpsEvents_OnSearchEventHandler OnSearch;
 
         event IUdpsEvents_OnSearchingEventHandler OnSearching;
+
+        event IUdpsEvents_OnSetupRunningEventHandler OnSetupRunning;
+
+        event IUdpsEvents_OnSetupEventHandler OnSetup;
 
         event IUdpsEvents_OnErrorEventHandler OnError;
     }
@@ -599,6 +607,10 @@ namespace UdpsAx
         public virtual extern event IUdpsEvents_OnSearchEventHandler OnSearch;
 
         public virtual extern event IUdpsEvents_OnSearchingEventHandler OnSearching;
+
+        public virtual extern event IUdpsEvents_OnSetupRunningEventHandler OnSetupRunning;
+
+        public virtual extern event IUdpsEvents_OnSetupEventHandler OnSetup;
 
         public virtual extern event IUdpsEvents_OnErrorEventHandler OnError;
     }

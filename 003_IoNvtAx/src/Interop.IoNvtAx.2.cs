@@ -82,7 +82,7 @@ namespace IoNvtAx
     [System.Runtime.InteropServices.ComVisible(true)]
     [System.Runtime.InteropServices.InterfaceType(((short)(2)))]
     [System.Runtime.InteropServices.Guid("B0F6E516-0A9D-4A7C-A5FE-0B42DDEF9ECD")]
-    public interface IoNvt : IIoNvt
+    public interface IoNvt : IIoNvt, IIoNvtEvents_Event
     {
     }
 
@@ -90,8 +90,19 @@ namespace IoNvtAx
     [Guid("3A48C7D3-C87B-4806-B149-18E6636C7467")]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    [ComEventInterface(typeof(IIoNvtEvents), typeof(IIoNvtEvents_EventProvider))]
     public interface IIoNvtEvents_Event
     {
+        event IIoNvtEvents_OnStatusEventHandler OnStatus;
+
+        event IIoNvtEvents_OnErrorEventHandler OnError;
+
+        event IIoNvtEvents_OnBinaryEventEventHandler OnBinaryEvent;
+
+        event IIoNvtEvents_OnReceiveEventHandler OnReceive;
+
+        event IIoNvtEvents_OnSerialEventHandler OnSerial;
     }
 
     // Delegates to handle events for the IoNvtAx.IoNvtEvents event interface
@@ -302,6 +313,16 @@ namespace IoNvtAx
         [DispId(22)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int WriteStr([In, MarshalAs(UnmanagedType.BStr)] string AData);
+
+        public virtual extern event IIoNvtEvents_OnStatusEventHandler OnStatus;
+
+        public virtual extern event IIoNvtEvents_OnErrorEventHandler OnError;
+
+        public virtual extern event IIoNvtEvents_OnBinaryEventEventHandler OnBinaryEvent;
+
+        public virtual extern event IIoNvtEvents_OnReceiveEventHandler OnReceive;
+
+        public virtual extern event IIoNvtEvents_OnSerialEventHandler OnSerial;
     }
 
     // Guid for the interface IPsDowl

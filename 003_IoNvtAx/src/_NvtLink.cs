@@ -966,9 +966,20 @@ namespace IoNvtAx
 	}
 
 	// The missing parts of both providers: the cleanup Dispose runs, and the events that
-	// IPsDowlEvents_Event declares, implemented through the add_ and remove_ methods.
+	// IIoNvtEvents_Event and IPsDowlEvents_Event declare, implemented through the add_ and
+	// remove_ methods.
 	internal sealed partial class IIoNvtEvents_EventProvider
 	{
+		event IIoNvtEvents_OnStatusEventHandler IIoNvtEvents_Event.OnStatus { add { add_OnStatus(value); } remove { remove_OnStatus(value); } }
+
+		event IIoNvtEvents_OnErrorEventHandler IIoNvtEvents_Event.OnError { add { add_OnError(value); } remove { remove_OnError(value); } }
+
+		event IIoNvtEvents_OnBinaryEventEventHandler IIoNvtEvents_Event.OnBinaryEvent { add { add_OnBinaryEvent(value); } remove { remove_OnBinaryEvent(value); } }
+
+		event IIoNvtEvents_OnReceiveEventHandler IIoNvtEvents_Event.OnReceive { add { add_OnReceive(value); } remove { remove_OnReceive(value); } }
+
+		event IIoNvtEvents_OnSerialEventHandler IIoNvtEvents_Event.OnSerial { add { add_OnSerial(value); } remove { remove_OnSerial(value); } }
+
 		/// <summary>
 		/// Unadvises every helper still in the list, releases the connection point and clears both
 		/// fields, so a later add starts again from Init.

@@ -522,37 +522,58 @@ namespace PosDamAx
 	[ComVisible(false)]
 	public delegate void ISnmpTrapsEvents_OnStatusEventHandler([In] SnmpTrapsStatusT AStatus, [In] SnmpTrapsCodeT ACode);
 	/// <summary>
-	/// The events of IoXmlEvents; empty, since no code subscribes to them.
+	/// The events of IoXmlEvents; a subscriber reaches them through IIoXmlEvents_EventProvider.
 	/// </summary>
 	[Guid("6C116A25-2C31-4665-BD99-8C8742607A05")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	[ComVisible(false)]
+	[ComEventInterface(typeof(IIoXmlEvents), typeof(IIoXmlEvents_EventProvider))]
 	public interface IIoXmlEvents_Event
 	{
+		event IIoXmlEvents_OnStatusEventHandler OnStatus;
+		event IIoXmlEvents_OnValuesXmlEventHandler OnValuesXml;
+		event IIoXmlEvents_OnSetupXmlEventHandler OnSetupXml;
+		event IIoXmlEvents_OnErrorEventHandler OnError;
 	}
 	/// <summary>
-	/// The events of PosLogEvents; empty, since no code subscribes to them.
+	/// The events of PosLogEvents; a subscriber reaches them through IPosLogEvents_EventProvider.
 	/// </summary>
 	[Guid("6AB6A3EF-C56A-4C4C-B19F-CB4DB13E2552")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	[ComVisible(false)]
+	[ComEventInterface(typeof(IPosLogEvents), typeof(IPosLogEvents_EventProvider))]
 	public interface IPosLogEvents_Event
 	{
+		event IPosLogEvents_OnStatusEventHandler OnStatus;
+		event IPosLogEvents_OnReadEventHandler OnRead;
+		event IPosLogEvents_OnDownloadEventHandler OnDownload;
+		event IPosLogEvents_OnDeleteEventHandler OnDelete;
+		event IPosLogEvents_OnErrorEventHandler OnError;
 	}
 	/// <summary>
-	/// The events of SnmpTrapsEvents; empty, since no code subscribes to them.
+	/// The events of SnmpTrapsEvents; a subscriber reaches them through ISnmpTrapsEvents_EventProvider.
 	/// </summary>
 	[Guid("04F25870-33C5-4081-B284-00C19074C582")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	[ComVisible(false)]
+	[ComEventInterface(typeof(ISnmpTrapsEvents), typeof(ISnmpTrapsEvents_EventProvider))]
 	public interface ISnmpTrapsEvents_Event
 	{
+		event ISnmpTrapsEvents_OnInputEventHandler OnInput;
+		event ISnmpTrapsEvents_OnAlarmEventHandler OnAlarm;
+		event ISnmpTrapsEvents_OnSensorEventHandler OnSensor;
+		event ISnmpTrapsEvents_OnAgentEventHandler OnAgent;
+		event ISnmpTrapsEvents_OnStatusEventHandler OnStatus;
 	}
 	internal sealed partial class IIoXmlEvents_EventProvider
 	{
+		event IIoXmlEvents_OnStatusEventHandler IIoXmlEvents_Event.OnStatus { add { add_OnStatus(value); } remove { remove_OnStatus(value); } }
+		event IIoXmlEvents_OnValuesXmlEventHandler IIoXmlEvents_Event.OnValuesXml { add { add_OnValuesXml(value); } remove { remove_OnValuesXml(value); } }
+		event IIoXmlEvents_OnSetupXmlEventHandler IIoXmlEvents_Event.OnSetupXml { add { add_OnSetupXml(value); } remove { remove_OnSetupXml(value); } }
+		event IIoXmlEvents_OnErrorEventHandler IIoXmlEvents_Event.OnError { add { add_OnError(value); } remove { remove_OnError(value); } }
 		/// <summary>
 		/// Unadvises every sink still in the list, releases the connection point and clears both
 		/// fields, so a later add starts again from Init.

@@ -937,6 +937,12 @@ namespace PosDamAx
 
     internal sealed partial class IPosLogEvents_EventProvider
     {
+        event IPosLogEvents_OnStatusEventHandler IPosLogEvents_Event.OnStatus { add { add_OnStatus(value); } remove { remove_OnStatus(value); } }
+        event IPosLogEvents_OnReadEventHandler IPosLogEvents_Event.OnRead { add { add_OnRead(value); } remove { remove_OnRead(value); } }
+        event IPosLogEvents_OnDownloadEventHandler IPosLogEvents_Event.OnDownload { add { add_OnDownload(value); } remove { remove_OnDownload(value); } }
+        event IPosLogEvents_OnDeleteEventHandler IPosLogEvents_Event.OnDelete { add { add_OnDelete(value); } remove { remove_OnDelete(value); } }
+        event IPosLogEvents_OnErrorEventHandler IPosLogEvents_Event.OnError { add { add_OnError(value); } remove { remove_OnError(value); } }
+
         /// <summary>
         /// The cleanup Dispose runs: unadvises every helper still in the list, releases the
         /// connection point and clears both fields, so a later add starts again from Init.
@@ -966,6 +972,12 @@ namespace PosDamAx
 
     internal sealed partial class ISnmpTrapsEvents_EventProvider
     {
+        event ISnmpTrapsEvents_OnInputEventHandler ISnmpTrapsEvents_Event.OnInput { add { add_OnInput(value); } remove { remove_OnInput(value); } }
+        event ISnmpTrapsEvents_OnAlarmEventHandler ISnmpTrapsEvents_Event.OnAlarm { add { add_OnAlarm(value); } remove { remove_OnAlarm(value); } }
+        event ISnmpTrapsEvents_OnSensorEventHandler ISnmpTrapsEvents_Event.OnSensor { add { add_OnSensor(value); } remove { remove_OnSensor(value); } }
+        event ISnmpTrapsEvents_OnAgentEventHandler ISnmpTrapsEvents_Event.OnAgent { add { add_OnAgent(value); } remove { remove_OnAgent(value); } }
+        event ISnmpTrapsEvents_OnStatusEventHandler ISnmpTrapsEvents_Event.OnStatus { add { add_OnStatus(value); } remove { remove_OnStatus(value); } }
+
         /// <summary>
         /// The cleanup Dispose runs: unadvises every helper still in the list, releases the
         /// connection point and clears both fields, so a later add starts again from Init.

@@ -31,6 +31,8 @@ namespace StandIn
 
         public event IUdpsEvents_OnSearchEventHandler OnSearch;
         public event IUdpsEvents_OnSearchingEventHandler OnSearching;
+        public event IUdpsEvents_OnSetupRunningEventHandler OnSetupRunning;
+        public event IUdpsEvents_OnSetupEventHandler OnSetup;
         public event IUdpsEvents_OnErrorEventHandler OnError;
 
         public int Search()
