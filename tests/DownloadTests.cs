@@ -90,6 +90,18 @@ public class DownloadTests
     }
 
     [Fact]
+    public void AnEmptyPortIsReportedAndStartsNoSession()
+    {
+        using (var ui = new FormDriver())
+        {
+            ui.Text("PortEdit", "");
+            ui.Click("GetButton");
+            Assert.Equal(new[] { "Error: Port must be a number" }, ui.Log);
+            Assert.Equal("Down&load", ui.Text("GetButton"));
+        }
+    }
+
+    [Fact]
     public void NoDeviceLogsTheConnectErrorAndCloseEndsADownloadWithoutSuccess()
     {
         using (var ui = new FormDriver())

@@ -37,6 +37,18 @@ public class EventProviderTests
     }
 
     [Fact]
+    public void UdpsDisposeUnadvisesEverySink()
+    {
+        var provider = new IUdpsEvents_EventProvider(cp);
+        IUdpsEvents_Event events = provider;
+        events.OnSearch += () => got.Add("search");
+        events.OnError += code => got.Add("error");
+        // ReleaseComObject, which follows the unadvising, refuses the managed stand-in.
+        Assert.Throws<System.ArgumentException>(() => provider.Dispose());
+        Assert.Empty(cp.Sinks);
+    }
+
+    [Fact]
     public void PsDowlHandlerGetsOnlyItsOwnEventWithItsArguments()
     {
         IPsDowlEvents_Event events = new IPsDowlEvents_EventProvider(cp);

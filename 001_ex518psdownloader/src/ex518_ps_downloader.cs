@@ -229,12 +229,20 @@ namespace ex518_ps_downloader
             SearchButton.Enabled = true;
             StatusBar.Text = "Error";
         }
-        private void GUIToObject()
+        /// <summary>
+        /// Returns false, with an error in the log, when PortEdit does not hold a decimal integer.
+        /// The session is then not started.
+        /// </summary>
+        private bool GUIToObject()
         {
+            int Port;
             PsDowl.IP = IPEdit.Text;
-            // PortEdit must hold a decimal integer. int.Parse throws for empty or non-numeric
-            // text.
-            PsDowl.Port = int.Parse(PortEdit.Text);
+            if (!int.TryParse(PortEdit.Text, out Port))
+            {
+                LogMessage("Error: Port must be a number");
+                return false;
+            }
+            PsDowl.Port = Port;
             if (TeaCheckBox.Checked)
             {
                 PsDowl.Tea = 1;
@@ -268,6 +276,7 @@ namespace ex518_ps_downloader
             {
                 PsDowl.Mode = PsDowlModeT.PSDOWL_MODE_RAW;
             }
+            return true;
         }
 
         /// <summary>
@@ -281,7 +290,10 @@ namespace ex518_ps_downloader
             {
                 case PsDowlStatusT.PSDOWL_STATUS_CLOSE:
                     LogListBox.Clear();
-                    GUIToObject();
+                    if (!GUIToObject())
+                    {
+                        break;
+                    }
                     if (ServerCheckBox.Checked)
                     {
                         PsDowl.Listen();
@@ -308,15 +320,19 @@ namespace ex518_ps_downloader
         private void GetAllButton_Click(object sender, EventArgs e)
         {
             LogListBox.Clear();
-            GUIToObject();
-            PsDowl.GetAll();
+            if (GUIToObject())
+            {
+                PsDowl.GetAll();
+            }
         }
 
         private void DeleteButton_Click(object sender, EventArgs e)
         {
             LogListBox.Clear();
-            GUIToObject();
-            PsDowl.Delete();
+            if (GUIToObject())
+            {
+                PsDowl.Delete();
+            }
         }
 
         private void rbRaw_CheckedChanged(object sender, EventArgs e)
@@ -411,15 +427,16 @@ namespace ex518_ps_downloader
                 try
                 {
                     byte[] Buf = (byte[])FData;
-                    FileStream fs = new FileStream(FileNameEdit.Text, FileMode.OpenOrCreate, FileAccess.Write);
-                    // A new or empty file is already positioned at its end.
-                    if (fs.Length > 0)
+                    using (FileStream fs = new FileStream(FileNameEdit.Text, FileMode.OpenOrCreate, FileAccess.Write))
                     {
-                        fs.Seek(0, SeekOrigin.End);
+                        // A new or empty file is already positioned at its end.
+                        if (fs.Length > 0)
+                        {
+                            fs.Seek(0, SeekOrigin.End);
+                        }
+                        fs.Write(Buf, 0, FSz);
+                        fs.Flush();
                     }
-                    fs.Write(Buf, 0, FSz);
-                    fs.Flush();
-                    fs.Dispose();
                 }
                 catch(Exception Ex)
                 {

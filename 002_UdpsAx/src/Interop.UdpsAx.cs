@@ -409,11 +409,29 @@ namespace UdpsAx
         }
 
         /// <summary>
-        /// This only stops finalization. Sinks that are still advised stay advised until their
-        /// handlers are removed.
+        /// Unadvises every sink still advised and releases the connection point, then stops
+        /// finalization.
         /// </summary>
         public void Dispose()
         {
+            global::System.Threading.Monitor.Enter(this);
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IUdpsEvents_SinkHelper iUdpsEvents_SinkHelper in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(iUdpsEvents_SinkHelper.m_dwCookie);
+                    }
+                    global::System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                global::System.Threading.Monitor.Exit(this);
+            }
             global::System.GC.SuppressFinalize(this);
         }
 
