@@ -10,7 +10,7 @@ namespace IoNvtAx
 	/// </summary>
 	[ComImport()]
 	[Guid("B7312FE8-AC95-4CDD-8C45-FEF311719D8D")]
-	[TypeLibType((short)4160 /*FDual | FDispatchable*/)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IIoNvt
 	{
 		[DispId(3)]

@@ -8,8 +8,8 @@ namespace IoNvtAx
     // Guid for the interface IoNvtEvents
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("3A48C7D3-C87B-4806-B149-18E6636C7467")]
-    [System.Runtime.InteropServices.InterfaceType(((short)(2)))]
-    [System.Runtime.InteropServices.TypeLibType(((short)(4096)))]
+    [System.Runtime.InteropServices.InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [System.Runtime.InteropServices.TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface IIoNvtEvents
     {
         /// <summary>
@@ -80,7 +80,7 @@ namespace IoNvtAx
 
     // Guid for the interface IoNvt
     [System.Runtime.InteropServices.ComVisible(true)]
-    [System.Runtime.InteropServices.InterfaceType(((short)(2)))]
+    [System.Runtime.InteropServices.InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.Guid("B0F6E516-0A9D-4A7C-A5FE-0B42DDEF9ECD")]
     public interface IoNvt : IIoNvt, IIoNvtEvents_Event
     {

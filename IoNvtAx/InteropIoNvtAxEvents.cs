@@ -31,56 +31,46 @@ namespace IoNvtAx
 		/// </summary>
 		public int m_dwCookie;
 
-		public void OnStatus(string a, int b, IoNvtStatusEventT c)
+		public void OnStatus(string AIP, int APort, IoNvtStatusEventT AStatus)
 		{
 			// The delegate can still be null here. The helper is advised before its delegate is
 			// assigned, so an event arriving in between is dropped rather than failing.
-			if ((IIoNvtEvents_OnStatusEventHandler)m_OnStatusDelegate != null)
+			if (m_OnStatusDelegate != null)
 			{
-				((IIoNvtEvents_OnStatusEventHandler)m_OnStatusDelegate).Invoke(a, b, c);
-				return;
+				m_OnStatusDelegate(AIP, APort, AStatus);
 			}
-			return;
 		}
 
-		public void OnError(IoNvtErrorT a)
+		public void OnError(IoNvtErrorT ACode)
 		{
-			if ((IIoNvtEvents_OnErrorEventHandler)m_OnErrorDelegate != null)
+			if (m_OnErrorDelegate != null)
 			{
-				((IIoNvtEvents_OnErrorEventHandler)m_OnErrorDelegate).Invoke(a);
-				return;
+				m_OnErrorDelegate(ACode);
 			}
-			return;
 		}
 
-		public void OnBinaryEvent(IoNvtBinaryEventT a, int b)
+		public void OnBinaryEvent(IoNvtBinaryEventT AEvent, int AValue)
 		{
-			if ((IIoNvtEvents_OnBinaryEventEventHandler)m_OnBinaryEventDelegate != null)
+			if (m_OnBinaryEventDelegate != null)
 			{
-				((IIoNvtEvents_OnBinaryEventEventHandler)m_OnBinaryEventDelegate).Invoke(a, b);
-				return;
+				m_OnBinaryEventDelegate(AEvent, AValue);
 			}
-			return;
 		}
 
-		public void OnReceive(int a)
+		public void OnReceive(int ASize)
 		{
-			if ((IIoNvtEvents_OnReceiveEventHandler)m_OnReceiveDelegate != null)
+			if (m_OnReceiveDelegate != null)
 			{
-				((IIoNvtEvents_OnReceiveEventHandler)m_OnReceiveDelegate).Invoke(a);
-				return;
+				m_OnReceiveDelegate(ASize);
 			}
-			return;
 		}
 
-		public void OnSerial(IoNvtBaudrateT a, IoNvtDatasizeT b, IoNvtParityT c, IoNvtHandshakeT d, IoNvtStopbitsT e, int f)
+		public void OnSerial(IoNvtBaudrateT ABaudrate, IoNvtDatasizeT ADatasize, IoNvtParityT AParity, IoNvtHandshakeT AHandshake, IoNvtStopbitsT AStopbits, int ASet)
 		{
-			if ((IIoNvtEvents_OnSerialEventHandler)m_OnSerialDelegate != null)
+			if (m_OnSerialDelegate != null)
 			{
-				((IIoNvtEvents_OnSerialEventHandler)m_OnSerialDelegate).Invoke(a, b, c, d, e, f);
-				return;
+				m_OnSerialDelegate(ABaudrate, ADatasize, AParity, AHandshake, AStopbits, ASet);
 			}
-			return;
 		}
 
 		internal IIoNvtEvents_SinkHelper()
@@ -121,11 +111,11 @@ namespace IoNvtAx
 		{
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint anyConnectionPoint = null;
 			// Interface ID of the source event interface whose connection point is requested.
-			System.Guid nvtIID = new System.Guid(new byte[] { 211, 199, 72, 58, 123, 200, 6, 72, 177, 73, 24, 230, 99, 108, 116, 103 });
+			System.Guid nvtIID = typeof(IIoNvtEvents).GUID;
 			// This throws as a COM exception if no matching connection point is found. That leaves
 			// m_ConnectionPoint null, so the next add tries again.
 			m_ConnectionPointContainer.FindConnectionPoint(ref nvtIID, out anyConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)anyConnectionPoint;
+			m_ConnectionPoint = anyConnectionPoint;
 			// A fresh list each time, so a reconnect after the last remove starts empty.
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 			return;
@@ -142,15 +132,15 @@ namespace IoNvtAx
 				{
 					Init();
 				}
-				IIoNvtEvents_SinkHelper sink___ = new IIoNvtEvents_SinkHelper();
-				int cookie___ = 0;
+				IIoNvtEvents_SinkHelper sink = new IIoNvtEvents_SinkHelper();
+				int cookie = 0;
 				// Advise comes before the helper is recorded. If it throws, nothing is added to
 				// the list and no cookie is kept.
-				m_ConnectionPoint.Advise(sink___, out cookie___);
-				sink___.m_dwCookie = cookie___;
+				m_ConnectionPoint.Advise(sink, out cookie);
+				sink.m_dwCookie = cookie;
 				// Assigned after Advise, which is why the helper checks its delegate for null.
-				sink___.m_OnStatusDelegate = h;
-				m_aEventSinkHelpers.Add(sink___);
+				sink.m_OnStatusDelegate = h;
+				m_aEventSinkHelpers.Add(sink);
 			}
 			finally
 			{
@@ -168,9 +158,9 @@ namespace IoNvtAx
 				// removing then does nothing.
 				if (m_aEventSinkHelpers != null)
 				{
-					int count___ = m_aEventSinkHelpers.Count;
+					int count = m_aEventSinkHelpers.Count;
 					int i = 0;
-					if (0 < count___)
+					if (0 < count)
 					{
 						// Only a helper whose field for this event is set can match. If none
 						// matches, the loop ends without changing anything.
@@ -184,10 +174,10 @@ namespace IoNvtAx
 							{
 								m_aEventSinkHelpers.RemoveAt(i);
 								m_ConnectionPoint.Unadvise(temp.m_dwCookie);
-								// count___ was read before RemoveAt, so a value of 1 means the
+								// count was read before RemoveAt, so a value of 1 means the
 								// list is now empty. Example: with two handlers, the first remove
 								// sees 2 and stops, and the second sees 1 and disconnects.
-								if (!(count___ <= 1))
+								if (!(count <= 1))
 									break;
 								// With no helpers left, the connection point is released and both
 								// fields are nulled, so the next add calls Init and looks it up
@@ -199,7 +189,7 @@ namespace IoNvtAx
 							}
 							i = ((i + 1));
 						}
-						while (!(i >= count___));
+						while (!(i >= count));
 					}
 				}
 			}
@@ -222,12 +212,12 @@ namespace IoNvtAx
 				{
 					Init();
 				}
-				IIoNvtEvents_SinkHelper sink___ = new IIoNvtEvents_SinkHelper();
-				int cookie___ = 0;
-				m_ConnectionPoint.Advise(sink___, out cookie___);
-				sink___.m_dwCookie = cookie___;
-				sink___.m_OnErrorDelegate = h;
-				m_aEventSinkHelpers.Add(sink___);
+				IIoNvtEvents_SinkHelper sink = new IIoNvtEvents_SinkHelper();
+				int cookie = 0;
+				m_ConnectionPoint.Advise(sink, out cookie);
+				sink.m_dwCookie = cookie;
+				sink.m_OnErrorDelegate = h;
+				m_aEventSinkHelpers.Add(sink);
 			}
 			finally
 			{
@@ -246,9 +236,9 @@ namespace IoNvtAx
 			{
 				if (m_aEventSinkHelpers != null)
 				{
-					int count___ = m_aEventSinkHelpers.Count;
+					int count = m_aEventSinkHelpers.Count;
 					int i = 0;
-					if (0 < count___)
+					if (0 < count)
 					{
 						IIoNvtEvents_SinkHelper temp; do
 						{
@@ -257,7 +247,7 @@ namespace IoNvtAx
 							{
 								m_aEventSinkHelpers.RemoveAt(i);
 								m_ConnectionPoint.Unadvise(temp.m_dwCookie);
-								if (!(count___ <= 1))
+								if (!(count <= 1))
 									break;
 								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
@@ -266,7 +256,7 @@ namespace IoNvtAx
 							}
 							i = ((i + 1));
 						}
-						while (!(i >= count___));
+						while (!(i >= count));
 					}
 				}
 			}
@@ -289,12 +279,12 @@ namespace IoNvtAx
 				{
 					Init();
 				}
-				IIoNvtEvents_SinkHelper sink___ = new IIoNvtEvents_SinkHelper();
-				int cookie___ = 0;
-				m_ConnectionPoint.Advise(sink___, out cookie___);
-				sink___.m_dwCookie = cookie___;
-				sink___.m_OnBinaryEventDelegate = h;
-				m_aEventSinkHelpers.Add(sink___);
+				IIoNvtEvents_SinkHelper sink = new IIoNvtEvents_SinkHelper();
+				int cookie = 0;
+				m_ConnectionPoint.Advise(sink, out cookie);
+				sink.m_dwCookie = cookie;
+				sink.m_OnBinaryEventDelegate = h;
+				m_aEventSinkHelpers.Add(sink);
 			}
 			finally
 			{
@@ -313,9 +303,9 @@ namespace IoNvtAx
 			{
 				if (m_aEventSinkHelpers != null)
 				{
-					int count___ = m_aEventSinkHelpers.Count;
+					int count = m_aEventSinkHelpers.Count;
 					int i = 0;
-					if (0 < count___)
+					if (0 < count)
 					{
 						IIoNvtEvents_SinkHelper temp; do
 						{
@@ -324,7 +314,7 @@ namespace IoNvtAx
 							{
 								m_aEventSinkHelpers.RemoveAt(i);
 								m_ConnectionPoint.Unadvise(temp.m_dwCookie);
-								if (!(count___ <= 1))
+								if (!(count <= 1))
 									break;
 								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
@@ -333,7 +323,7 @@ namespace IoNvtAx
 							}
 							i = ((i + 1));
 						}
-						while (!(i >= count___));
+						while (!(i >= count));
 					}
 				}
 			}
@@ -356,12 +346,12 @@ namespace IoNvtAx
 				{
 					Init();
 				}
-				IIoNvtEvents_SinkHelper sink___ = new IIoNvtEvents_SinkHelper();
-				int cookie___ = 0;
-				m_ConnectionPoint.Advise(sink___, out cookie___);
-				sink___.m_dwCookie = cookie___;
-				sink___.m_OnReceiveDelegate = h;
-				m_aEventSinkHelpers.Add(sink___);
+				IIoNvtEvents_SinkHelper sink = new IIoNvtEvents_SinkHelper();
+				int cookie = 0;
+				m_ConnectionPoint.Advise(sink, out cookie);
+				sink.m_dwCookie = cookie;
+				sink.m_OnReceiveDelegate = h;
+				m_aEventSinkHelpers.Add(sink);
 			}
 			finally
 			{
@@ -380,9 +370,9 @@ namespace IoNvtAx
 			{
 				if (m_aEventSinkHelpers != null)
 				{
-					int count___ = m_aEventSinkHelpers.Count;
+					int count = m_aEventSinkHelpers.Count;
 					int i = 0;
-					if (0 < count___)
+					if (0 < count)
 					{
 						IIoNvtEvents_SinkHelper temp; do
 						{
@@ -391,7 +381,7 @@ namespace IoNvtAx
 							{
 								m_aEventSinkHelpers.RemoveAt(i);
 								m_ConnectionPoint.Unadvise(temp.m_dwCookie);
-								if (!(count___ <= 1))
+								if (!(count <= 1))
 									break;
 								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
@@ -400,7 +390,7 @@ namespace IoNvtAx
 							}
 							i = ((i + 1));
 						}
-						while (!(i >= count___));
+						while (!(i >= count));
 					}
 				}
 			}
@@ -423,12 +413,12 @@ namespace IoNvtAx
 				{
 					Init();
 				}
-				IIoNvtEvents_SinkHelper sink___ = new IIoNvtEvents_SinkHelper();
-				int cookie___ = 0;
-				m_ConnectionPoint.Advise(sink___, out cookie___);
-				sink___.m_dwCookie = cookie___;
-				sink___.m_OnSerialDelegate = h;
-				m_aEventSinkHelpers.Add(sink___);
+				IIoNvtEvents_SinkHelper sink = new IIoNvtEvents_SinkHelper();
+				int cookie = 0;
+				m_ConnectionPoint.Advise(sink, out cookie);
+				sink.m_dwCookie = cookie;
+				sink.m_OnSerialDelegate = h;
+				m_aEventSinkHelpers.Add(sink);
 			}
 			finally
 			{
@@ -447,9 +437,9 @@ namespace IoNvtAx
 			{
 				if (m_aEventSinkHelpers != null)
 				{
-					int count___ = m_aEventSinkHelpers.Count;
+					int count = m_aEventSinkHelpers.Count;
 					int i = 0;
-					if (0 < count___)
+					if (0 < count)
 					{
 						IIoNvtEvents_SinkHelper temp; do
 						{
@@ -458,7 +448,7 @@ namespace IoNvtAx
 							{
 								m_aEventSinkHelpers.RemoveAt(i);
 								m_ConnectionPoint.Unadvise(temp.m_dwCookie);
-								if (!(count___ <= 1))
+								if (!(count <= 1))
 									break;
 								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
@@ -467,7 +457,7 @@ namespace IoNvtAx
 							}
 							i = ((i + 1));
 						}
-						while (!(i >= count___));
+						while (!(i >= count));
 					}
 				}
 			}
@@ -490,7 +480,7 @@ namespace IoNvtAx
 
 		public void Dispose()
 		{
-			Finalize();
+			ReleaseSinks();
 			// Removes this instance from the finalization queue once Dispose has run.
 			System.GC.SuppressFinalize(this);
 			return;
@@ -524,55 +514,45 @@ namespace IoNvtAx
 		/// </summary>
 		public int m_dwCookie;
 
-		public void OnStatus(string a, int b, PsDowlStatusT c)
+		public void OnStatus(string AIP, int APort, PsDowlStatusT AStatus)
 		{
 			// Can be null if an event arrives between Advise and the delegate being assigned.
-			if ((IPsDowlEvents_OnStatusEventHandler)m_OnStatusDelegate != null)
+			if (m_OnStatusDelegate != null)
 			{
-				((IPsDowlEvents_OnStatusEventHandler)m_OnStatusDelegate).Invoke(a, b, c);
-				return;
+				m_OnStatusDelegate(AIP, APort, AStatus);
 			}
-			return;
 		}
 
-		public void OnReceive(int a)
+		public void OnReceive(int ASize)
 		{
-			if ((IPsDowlEvents_OnReceiveEventHandler)m_OnReceiveDelegate != null)
+			if (m_OnReceiveDelegate != null)
 			{
-				((IPsDowlEvents_OnReceiveEventHandler)m_OnReceiveDelegate).Invoke(a);
-				return;
+				m_OnReceiveDelegate(ASize);
 			}
-			return;
 		}
 
-		public void OnAutoDetect(int a, int b, int c)
+		public void OnAutoDetect(int ARepBuf, int ANvt, int ATea)
 		{
-			if ((IPsDowlEvents_OnAutoDetectEventHandler)m_OnAutoDetectDelegate != null)
+			if (m_OnAutoDetectDelegate != null)
 			{
-				((IPsDowlEvents_OnAutoDetectEventHandler)m_OnAutoDetectDelegate).Invoke(a, b, c);
-				return;
+				m_OnAutoDetectDelegate(ARepBuf, ANvt, ATea);
 			}
-			return;
 		}
 
-		public void OnDisconnect(string a, int b, PsDowlStatusT c, int d)
+		public void OnDisconnect(string AIP, int APort, PsDowlStatusT AStatus, int AReady)
 		{
-			if ((IPsDowlEvents_OnDisconnectEventHandler)m_OnDisconnectDelegate != null)
+			if (m_OnDisconnectDelegate != null)
 			{
-				((IPsDowlEvents_OnDisconnectEventHandler)m_OnDisconnectDelegate).Invoke(a, b, c, d);
-				return;
+				m_OnDisconnectDelegate(AIP, APort, AStatus, AReady);
 			}
-			return;
 		}
 
-		public void OnError(PsDowlErrorT a, int b, string c)
+		public void OnError(PsDowlErrorT ACode, int ASdkCode, string ASdkDesc)
 		{
-			if ((IPsDowlEvents_OnErrorEventHandler)m_OnErrorDelegate != null)
+			if (m_OnErrorDelegate != null)
 			{
-				((IPsDowlEvents_OnErrorEventHandler)m_OnErrorDelegate).Invoke(a, b, c);
-				return;
+				m_OnErrorDelegate(ACode, ASdkCode, ASdkDesc);
 			}
-			return;
 		}
 
 		internal IPsDowlEvents_SinkHelper()
@@ -607,9 +587,9 @@ namespace IoNvtAx
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint anyConnectionPoint = null;
 			// Interface ID of this source event interface, which differs from the one the other
 			// provider uses.
-			System.Guid nvtIID = new System.Guid(new byte[] { 3, 67, 93, 172, 241, 93, 237, 67, 171, 10, 53, 187, 5, 122, 212, 209 });
-			m_ConnectionPointContainer.FindConnectionPoint(ref nvtIID, out anyConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)anyConnectionPoint;
+			System.Guid psDowlIID = typeof(IPsDowlEvents).GUID;
+			m_ConnectionPointContainer.FindConnectionPoint(ref psDowlIID, out anyConnectionPoint);
+			m_ConnectionPoint = anyConnectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 			return;
 		}
@@ -624,13 +604,13 @@ namespace IoNvtAx
 				{
 					Init();
 				}
-				IPsDowlEvents_SinkHelper sink___ = new IPsDowlEvents_SinkHelper();
-				int cookie___ = 0;
+				IPsDowlEvents_SinkHelper sink = new IPsDowlEvents_SinkHelper();
+				int cookie = 0;
 				// If Advise throws, the helper is never recorded.
-				m_ConnectionPoint.Advise(sink___, out cookie___);
-				sink___.m_dwCookie = cookie___;
-				sink___.m_OnStatusDelegate = h;
-				m_aEventSinkHelpers.Add(sink___);
+				m_ConnectionPoint.Advise(sink, out cookie);
+				sink.m_dwCookie = cookie;
+				sink.m_OnStatusDelegate = h;
+				m_aEventSinkHelpers.Add(sink);
 			}
 			finally
 			{
@@ -646,9 +626,9 @@ namespace IoNvtAx
 			{
 				if (m_aEventSinkHelpers != null)
 				{
-					int count___ = m_aEventSinkHelpers.Count;
+					int count = m_aEventSinkHelpers.Count;
 					int i = 0;
-					if (0 < count___)
+					if (0 < count)
 					{
 						IPsDowlEvents_SinkHelper temp; do
 						{
@@ -658,9 +638,9 @@ namespace IoNvtAx
 							{
 								m_aEventSinkHelpers.RemoveAt(i);
 								m_ConnectionPoint.Unadvise(temp.m_dwCookie);
-								// count___ is the count before RemoveAt, so 1 means the last
+								// count is the count before RemoveAt, so 1 means the last
 								// helper just went.
-								if (!(count___ <= 1))
+								if (!(count <= 1))
 									break;
 								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
@@ -669,7 +649,7 @@ namespace IoNvtAx
 							}
 							i = ((i + 1));
 						}
-						while (!(i >= count___));
+						while (!(i >= count));
 					}
 				}
 			}
@@ -692,12 +672,12 @@ namespace IoNvtAx
 				{
 					Init();
 				}
-				IPsDowlEvents_SinkHelper sink___ = new IPsDowlEvents_SinkHelper();
-				int cookie___ = 0;
-				m_ConnectionPoint.Advise(sink___, out cookie___);
-				sink___.m_dwCookie = cookie___;
-				sink___.m_OnReceiveDelegate = h;
-				m_aEventSinkHelpers.Add(sink___);
+				IPsDowlEvents_SinkHelper sink = new IPsDowlEvents_SinkHelper();
+				int cookie = 0;
+				m_ConnectionPoint.Advise(sink, out cookie);
+				sink.m_dwCookie = cookie;
+				sink.m_OnReceiveDelegate = h;
+				m_aEventSinkHelpers.Add(sink);
 			}
 			finally
 			{
@@ -716,9 +696,9 @@ namespace IoNvtAx
 			{
 				if (m_aEventSinkHelpers != null)
 				{
-					int count___ = m_aEventSinkHelpers.Count;
+					int count = m_aEventSinkHelpers.Count;
 					int i = 0;
-					if (0 < count___)
+					if (0 < count)
 					{
 						IPsDowlEvents_SinkHelper temp; do
 						{
@@ -727,7 +707,7 @@ namespace IoNvtAx
 							{
 								m_aEventSinkHelpers.RemoveAt(i);
 								m_ConnectionPoint.Unadvise(temp.m_dwCookie);
-								if (!(count___ <= 1))
+								if (!(count <= 1))
 									break;
 								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
@@ -736,7 +716,7 @@ namespace IoNvtAx
 							}
 							i = ((i + 1));
 						}
-						while (!(i >= count___));
+						while (!(i >= count));
 					}
 				}
 			}
@@ -759,12 +739,12 @@ namespace IoNvtAx
 				{
 					Init();
 				}
-				IPsDowlEvents_SinkHelper sink___ = new IPsDowlEvents_SinkHelper();
-				int cookie___ = 0;
-				m_ConnectionPoint.Advise(sink___, out cookie___);
-				sink___.m_dwCookie = cookie___;
-				sink___.m_OnAutoDetectDelegate = h;
-				m_aEventSinkHelpers.Add(sink___);
+				IPsDowlEvents_SinkHelper sink = new IPsDowlEvents_SinkHelper();
+				int cookie = 0;
+				m_ConnectionPoint.Advise(sink, out cookie);
+				sink.m_dwCookie = cookie;
+				sink.m_OnAutoDetectDelegate = h;
+				m_aEventSinkHelpers.Add(sink);
 			}
 			finally
 			{
@@ -783,9 +763,9 @@ namespace IoNvtAx
 			{
 				if (m_aEventSinkHelpers != null)
 				{
-					int count___ = m_aEventSinkHelpers.Count;
+					int count = m_aEventSinkHelpers.Count;
 					int i = 0;
-					if (0 < count___)
+					if (0 < count)
 					{
 						IPsDowlEvents_SinkHelper temp; do
 						{
@@ -794,7 +774,7 @@ namespace IoNvtAx
 							{
 								m_aEventSinkHelpers.RemoveAt(i);
 								m_ConnectionPoint.Unadvise(temp.m_dwCookie);
-								if (!(count___ <= 1))
+								if (!(count <= 1))
 									break;
 								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
@@ -803,7 +783,7 @@ namespace IoNvtAx
 							}
 							i = ((i + 1));
 						}
-						while (!(i >= count___));
+						while (!(i >= count));
 					}
 				}
 			}
@@ -826,12 +806,12 @@ namespace IoNvtAx
 				{
 					Init();
 				}
-				IPsDowlEvents_SinkHelper sink___ = new IPsDowlEvents_SinkHelper();
-				int cookie___ = 0;
-				m_ConnectionPoint.Advise(sink___, out cookie___);
-				sink___.m_dwCookie = cookie___;
-				sink___.m_OnDisconnectDelegate = h;
-				m_aEventSinkHelpers.Add(sink___);
+				IPsDowlEvents_SinkHelper sink = new IPsDowlEvents_SinkHelper();
+				int cookie = 0;
+				m_ConnectionPoint.Advise(sink, out cookie);
+				sink.m_dwCookie = cookie;
+				sink.m_OnDisconnectDelegate = h;
+				m_aEventSinkHelpers.Add(sink);
 			}
 			finally
 			{
@@ -850,9 +830,9 @@ namespace IoNvtAx
 			{
 				if (m_aEventSinkHelpers != null)
 				{
-					int count___ = m_aEventSinkHelpers.Count;
+					int count = m_aEventSinkHelpers.Count;
 					int i = 0;
-					if (0 < count___)
+					if (0 < count)
 					{
 						IPsDowlEvents_SinkHelper temp; do
 						{
@@ -861,7 +841,7 @@ namespace IoNvtAx
 							{
 								m_aEventSinkHelpers.RemoveAt(i);
 								m_ConnectionPoint.Unadvise(temp.m_dwCookie);
-								if (!(count___ <= 1))
+								if (!(count <= 1))
 									break;
 								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
@@ -870,7 +850,7 @@ namespace IoNvtAx
 							}
 							i = ((i + 1));
 						}
-						while (!(i >= count___));
+						while (!(i >= count));
 					}
 				}
 			}
@@ -893,12 +873,12 @@ namespace IoNvtAx
 				{
 					Init();
 				}
-				IPsDowlEvents_SinkHelper sink___ = new IPsDowlEvents_SinkHelper();
-				int cookie___ = 0;
-				m_ConnectionPoint.Advise(sink___, out cookie___);
-				sink___.m_dwCookie = cookie___;
-				sink___.m_OnErrorDelegate = h;
-				m_aEventSinkHelpers.Add(sink___);
+				IPsDowlEvents_SinkHelper sink = new IPsDowlEvents_SinkHelper();
+				int cookie = 0;
+				m_ConnectionPoint.Advise(sink, out cookie);
+				sink.m_dwCookie = cookie;
+				sink.m_OnErrorDelegate = h;
+				m_aEventSinkHelpers.Add(sink);
 			}
 			finally
 			{
@@ -917,9 +897,9 @@ namespace IoNvtAx
 			{
 				if (m_aEventSinkHelpers != null)
 				{
-					int count___ = m_aEventSinkHelpers.Count;
+					int count = m_aEventSinkHelpers.Count;
 					int i = 0;
-					if (0 < count___)
+					if (0 < count)
 					{
 						IPsDowlEvents_SinkHelper temp; do
 						{
@@ -928,7 +908,7 @@ namespace IoNvtAx
 							{
 								m_aEventSinkHelpers.RemoveAt(i);
 								m_ConnectionPoint.Unadvise(temp.m_dwCookie);
-								if (!(count___ <= 1))
+								if (!(count <= 1))
 									break;
 								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
@@ -937,7 +917,7 @@ namespace IoNvtAx
 							}
 							i = ((i + 1));
 						}
-						while (!(i >= count___));
+						while (!(i >= count));
 					}
 				}
 			}
@@ -959,13 +939,13 @@ namespace IoNvtAx
 
 		public void Dispose()
 		{
-			Finalize();
+			ReleaseSinks();
 			System.GC.SuppressFinalize(this);
 			return;
 		}
 	}
 
-	// The missing parts of both providers: the cleanup Dispose runs, and the events that
+	// The rest of both providers: the cleanup Dispose runs, and the events that
 	// IIoNvtEvents_Event and IPsDowlEvents_Event declare, implemented through the add_ and
 	// remove_ methods.
 	internal sealed partial class IIoNvtEvents_EventProvider
@@ -984,15 +964,15 @@ namespace IoNvtAx
 		/// Unadvises every helper still in the list, releases the connection point and clears both
 		/// fields, so a later add starts again from Init.
 		/// </summary>
-		private void Finalize()
+		private void ReleaseSinks()
 		{
 			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint != null)
 				{
-					foreach (IIoNvtEvents_SinkHelper sink___ in m_aEventSinkHelpers)
-						m_ConnectionPoint.Unadvise(sink___.m_dwCookie);
+					foreach (IIoNvtEvents_SinkHelper sink in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(sink.m_dwCookie);
 					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 					m_ConnectionPoint = null;
 					m_aEventSinkHelpers = null;
@@ -1018,17 +998,17 @@ namespace IoNvtAx
 		event IPsDowlEvents_OnErrorEventHandler IPsDowlEvents_Event.OnError { add { add_OnError(value); } remove { remove_OnError(value); } }
 
 		/// <summary>
-		/// Same cleanup as IIoNvtEvents_EventProvider.Finalize.
+		/// Same cleanup as IIoNvtEvents_EventProvider.ReleaseSinks.
 		/// </summary>
-		private void Finalize()
+		private void ReleaseSinks()
 		{
 			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint != null)
 				{
-					foreach (IPsDowlEvents_SinkHelper sink___ in m_aEventSinkHelpers)
-						m_ConnectionPoint.Unadvise(sink___.m_dwCookie);
+					foreach (IPsDowlEvents_SinkHelper sink in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(sink.m_dwCookie);
 					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 					m_ConnectionPoint = null;
 					m_aEventSinkHelpers = null;
