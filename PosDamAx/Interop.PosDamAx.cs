@@ -1,17 +1,16 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
-using System.ComponentModel.Design;
 using System.Collections;
 using System.Threading;
 namespace PosDamAx
 {
 	/// <summary>
-	/// TypeLibType 4160 marks this as a dual interface, so methods are also called through the
+	/// FDual marks this as a dual interface, so methods are also called through the
 	/// vtable in declaration order. Keep that order as it is, even where DispIds are out of
 	/// sequence, or calls will land on the wrong method.
 	/// </summary>
-	[TypeLibType(4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[Guid("35CFADB1-8B33-4FC1-8294-5A56FB638233")]
 	[ComImport]
 	public interface IIoXml
@@ -63,13 +62,13 @@ namespace PosDamAx
 		int SetCalib([In] int AId, [In] float ACalib);
 	}
 	/// <summary>
-	/// InterfaceType 2 makes this a pure dispatch sink, so events arrive by DispId alone. The
+	/// InterfaceIsIDispatch makes this a pure dispatch sink, so events arrive by DispId alone. The
 	/// numbers must match the ones the component fires, while method order does not matter.
 	/// </summary>
-	[TypeLibType(4096)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[Guid("6C116A25-2C31-4665-BD99-8C8742607A05")]
 	[ComImport]
-	[InterfaceType(2)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface IIoXmlEvents
 	{
 		[DispId(1)]
@@ -101,29 +100,11 @@ namespace PosDamAx
 		private void Init()
 		{
 			IConnectionPoint result = null;
-			Guid riid = new Guid(new byte[]
-			{
-				37,
-				106,
-				17,
-				108,
-				49,
-				44,
-				101,
-				70,
-				189,
-				153,
-				140,
-				135,
-				66,
-				96,
-				122,
-				5
-			});
+			Guid riid = typeof(IIoXmlEvents).GUID;
 			// If the container has no connection point for this id, the call fails here and the
 			// subscribing add throws before any sink is created.
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out result);
-			this.m_ConnectionPoint = (IConnectionPoint)result;
+			this.m_ConnectionPoint = result;
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 		public void add_OnStatus(IIoXmlEvents_OnStatusEventHandler value)
@@ -406,7 +387,7 @@ namespace PosDamAx
 			GC.SuppressFinalize(this);
 		}
 	}
-	[TypeLibType(4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[Guid("2C99EA40-97F9-4AB9-999C-872367F02FCC")]
 	[ComImport]
 	public interface IPosLog
@@ -455,10 +436,10 @@ namespace PosDamAx
 		[DispId(23)]
 		int LoadFromBinFile([In][MarshalAs(UnmanagedType.BStr)] string AName);
 	}
-	[TypeLibType(4096)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[Guid("6AB6A3EF-C56A-4C4C-B19F-CB4DB13E2552")]
 	[ComImport]
-	[InterfaceType(2)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface IPosLogEvents
 	{
 		[DispId(1)]
@@ -482,7 +463,7 @@ namespace PosDamAx
 	public delegate void IPosLogEvents_OnReadEventHandler([In] int ASize);
 	[ComVisible(false)]
 	public delegate void IPosLogEvents_OnStatusEventHandler([In] PosLogStatusEventT AStatusEvent, [In] PosLogStatusT AStatus);
-	[TypeLibType(4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[Guid("E0909AF4-B24B-4D47-ADD9-ACABE43E327F")]
 	[ComImport]
 	public interface ISnmpTraps
@@ -499,10 +480,10 @@ namespace PosDamAx
 	/// The trap source interface, dispatch only like the others. The type library's DispIds for
 	/// it are not known here, so none are given.
 	/// </summary>
-	[TypeLibType(4096)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[Guid("04F25870-33C5-4081-B284-00C19074C582")]
 	[ComImport]
-	[InterfaceType(2)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface ISnmpTrapsEvents
 	{
 		void OnInput([In][MarshalAs(UnmanagedType.BStr)] string IpAddress, [In] bool Switch1, [In] bool Switch2, [In] int Analog, [In][MarshalAs(UnmanagedType.BStr)] string MacAddress, [In] int Time, [In][MarshalAs(UnmanagedType.BStr)] string Timestamp, [In][MarshalAs(UnmanagedType.BStr)] string Ip);

@@ -1,9 +1,7 @@
 namespace PosDamAx
 {
     using System;
-    using System.CodeDom.Compiler;
     using System.Collections;
-    using System.ComponentModel;
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
     using System.Threading;
@@ -32,43 +30,43 @@ namespace PosDamAx
         /// The connection point calls every method on every advised sink. A helper subscribed for
         /// another event gets this call too, and the null check makes it a no-op.
         /// </summary>
-        public void OnStatus(PosLogStatusEventT eventType, PosLogStatusT StatusData)
+        public void OnStatus(PosLogStatusEventT AStatusEvent, PosLogStatusT AStatus)
         {
             if (this.m_OnStatusDelegate != null)
             {
-                this.m_OnStatusDelegate(eventType, StatusData);
+                this.m_OnStatusDelegate(AStatusEvent, AStatus);
             }
         }
 
-        public void OnRead(int EntryCount)
+        public void OnRead(int ASize)
         {
             if (this.m_OnReadDelegate != null)
             {
-                this.m_OnReadDelegate(EntryCount);
+                this.m_OnReadDelegate(ASize);
             }
         }
 
-        public void OnDownload(int Version, int Count)
+        public void OnDownload(int ACsv, int ACount)
         {
             if (this.m_OnDownloadDelegate != null)
             {
-                this.m_OnDownloadDelegate(Version, Count);
+                this.m_OnDownloadDelegate(ACsv, ACount);
             }
         }
 
-        public void OnDelete(int EntryCount)
+        public void OnDelete(int AAll)
         {
             if (this.m_OnDeleteDelegate != null)
             {
-                this.m_OnDeleteDelegate(EntryCount);
+                this.m_OnDeleteDelegate(AAll);
             }
         }
 
-        public void OnError(PosLogErrorT eventType)
+        public void OnError(PosLogErrorT ACode)
         {
             if (this.m_OnErrorDelegate != null)
             {
-                this.m_OnErrorDelegate(eventType);
+                this.m_OnErrorDelegate(ACode);
             }
         }
 
@@ -114,7 +112,7 @@ namespace PosDamAx
             IConnectionPoint ppCP = null;
             // IID of the outgoing interface requested from the container. It must match the
             // interface the helpers implement, or the helpers cannot be advised.
-            Guid riid = new Guid(new byte[] { 0xef, 0xa3, 0xb6, 0x6a, 0x6a, 0xc5, 0x4c, 0x4c, 0xb1, 0x9f, 0xcb, 0x4d, 0xb1, 0x3e, 0x25, 0x52 });
+            Guid riid = typeof(IPosLogEvents).GUID;
             // Throws COMException if the container has no such connection point. In that case the
             // list is not created and pConnectionPoint stays null, so the next add tries again.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
@@ -460,7 +458,7 @@ namespace PosDamAx
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            this.ReleaseSinks();
             GC.SuppressFinalize(this);
         }
     }
@@ -516,11 +514,11 @@ namespace PosDamAx
             }
         }
 
-        public void OnStatus(SnmpTrapsStatusT eventType, SnmpTrapsCodeT StatusData)
+        public void OnStatus(SnmpTrapsStatusT AStatus, SnmpTrapsCodeT ACode)
         {
             if (this.m_OnStatusDelegate != null)
             {
-                this.m_OnStatusDelegate(eventType, StatusData);
+                this.m_OnStatusDelegate(AStatus, ACode);
             }
         }
 
@@ -550,7 +548,7 @@ namespace PosDamAx
             IConnectionPoint ppCP = null;
             // IID of this provider's connection point. It differs from the log provider's, because
             // each provider must request the interface its own helpers implement.
-            Guid riid = new Guid(new byte[] { 0x70, 0x58, 0xf2, 4, 0xc5, 0x33, 0x81, 0x40, 0xb2, 0x84, 0, 0xc1, 0x90, 0x74, 0xc5, 130 });
+            Guid riid = typeof(ISnmpTrapsEvents).GUID;
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
             this.pConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
@@ -872,7 +870,7 @@ namespace PosDamAx
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            this.ReleaseSinks();
             GC.SuppressFinalize(this);
         }
     }
@@ -890,35 +888,35 @@ namespace PosDamAx
         public IIoXmlEvents_OnErrorEventHandler m_OnErrorDelegate;
         public int m_dwCookie;
 
-        public void OnStatus(IoXmlStatusEventT eventType, IoXmlStatusT StatusData)
+        public void OnStatus(IoXmlStatusEventT AStatusEvent, IoXmlStatusT AStatus)
         {
             if (this.m_OnStatusDelegate != null)
             {
-                this.m_OnStatusDelegate(eventType, StatusData);
+                this.m_OnStatusDelegate(AStatusEvent, AStatus);
             }
         }
 
-        public void OnValuesXml(int XmlLen)
+        public void OnValuesXml(int ACount)
         {
             if (this.m_OnValuesXmlDelegate != null)
             {
-                this.m_OnValuesXmlDelegate(XmlLen);
+                this.m_OnValuesXmlDelegate(ACount);
             }
         }
 
-        public void OnSetupXml(IoXmlStatusT EntryType, int XmlLen)
+        public void OnSetupXml(IoXmlStatusT AStatus, int ACount)
         {
             if (this.m_OnSetupXmlDelegate != null)
             {
-                this.m_OnSetupXmlDelegate(EntryType, XmlLen);
+                this.m_OnSetupXmlDelegate(AStatus, ACount);
             }
         }
 
-        public void OnError(IoXmlErrorT eventType)
+        public void OnError(IoXmlErrorT ACode)
         {
             if (this.m_OnErrorDelegate != null)
             {
-                this.m_OnErrorDelegate(eventType);
+                this.m_OnErrorDelegate(ACode);
             }
         }
 
@@ -947,7 +945,7 @@ namespace PosDamAx
         /// The cleanup Dispose runs: unadvises every helper still in the list, releases the
         /// connection point and clears both fields, so a later add starts again from Init.
         /// </summary>
-        private void Finalize()
+        private void ReleaseSinks()
         {
             Monitor.Enter(this);
             try
@@ -982,7 +980,7 @@ namespace PosDamAx
         /// The cleanup Dispose runs: unadvises every helper still in the list, releases the
         /// connection point and clears both fields, so a later add starts again from Init.
         /// </summary>
-        private void Finalize()
+        private void ReleaseSinks()
         {
             Monitor.Enter(this);
             try
