@@ -32,7 +32,7 @@ namespace UdpsAx
         {
             // A null delegate means this sink was made for a different event, so the call is
             // ignored.
-            if ((object)m_OnSearchDelegate != null)
+            if (m_OnSearchDelegate != null)
             {
                 m_OnSearchDelegate();
             }
@@ -40,7 +40,7 @@ namespace UdpsAx
 
         public void OnSearching()
         {
-            if ((object)m_OnSearchingDelegate != null)
+            if (m_OnSearchingDelegate != null)
             {
                 m_OnSearchingDelegate();
             }
@@ -48,7 +48,7 @@ namespace UdpsAx
 
         public void OnSetupRunning()
         {
-            if ((object)m_OnSetupRunningDelegate != null)
+            if (m_OnSetupRunningDelegate != null)
             {
                 m_OnSetupRunningDelegate();
             }
@@ -56,7 +56,7 @@ namespace UdpsAx
 
         public void OnSetup()
         {
-            if ((object)m_OnSetupDelegate != null)
+            if (m_OnSetupDelegate != null)
             {
                 m_OnSetupDelegate();
             }
@@ -67,7 +67,7 @@ namespace UdpsAx
         /// </summary>
         public void OnError([global::System.Runtime.InteropServices.In] UdpsErrorT Code)
         {
-            if ((object)m_OnErrorDelegate != null)
+            if (m_OnErrorDelegate != null)
             {
                 m_OnErrorDelegate(Code);
             }
@@ -98,11 +98,11 @@ namespace UdpsAx
         private void Init()
         {
             global::System.Runtime.InteropServices.ComTypes.IConnectionPoint ppCP = null;
-            global::System.Guid guid = new global::System.Guid(new byte[] { 233, 204, 203, 10, 183, 171, 18, 74, 138, 78, 175, 180, 29, 218, 19, 189 });
+            global::System.Guid guid = typeof(IUdpsEvents).GUID;
             // If the control does not expose this connection point, the call throws and nothing is
             // advised.
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out ppCP);
-            m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)ppCP;
+            m_ConnectionPoint = ppCP;
             // Init runs only while the connection point is null, and the list is null at those
             // times too, so no tracked sinks are replaced here.
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
@@ -447,13 +447,13 @@ namespace UdpsAx
     }
 
     /// <summary>
-    /// TypeLibType 4160 marks a dual, dispatchable interface. Early-bound calls go through the
+    /// The flags mark a dual, dispatchable interface. Early-bound calls go through the
     /// vtable, so the member order must match the control's interface, and the DispIds must match
     /// for late-bound calls.
     /// </summary>
     [global::System.Runtime.InteropServices.Guid("DAB1060A-F0FE-4321-A828-131BD8DB61DD")]
     [global::System.Runtime.InteropServices.ComImport]
-    [global::System.Runtime.InteropServices.TypeLibType(4160)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IUdps
     {
         [global::System.Runtime.InteropServices.DispId(2)]
@@ -527,13 +527,13 @@ namespace UdpsAx
     }
 
     /// <summary>
-    /// InterfaceType 2 makes this an IDispatch-only interface, so the control raises events by
+    /// InterfaceIsIDispatch makes this an IDispatch-only interface, so the control raises events by
     /// DispId. The numbers 1 to 5 decide which method runs.
     /// </summary>
     [global::System.Runtime.InteropServices.Guid("0ACBCCE9-ABB7-4A12-8A4E-AFB41DDA13BD")]
     [global::System.Runtime.InteropServices.ComImport]
-    [global::System.Runtime.InteropServices.TypeLibType(4096)]
-    [global::System.Runtime.InteropServices.InterfaceType(2)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface IUdpsEvents
     {
         [global::System.Runtime.InteropServices.DispId(1)]
@@ -583,7 +583,7 @@ namespace UdpsAx
     [global::System.Runtime.InteropServices.Guid("5DA238B7-400E-43ED-867B-6A7BFCE055CD")]
     [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComImport]
-    [global::System.Runtime.InteropServices.TypeLibType(2)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [global::System.Runtime.InteropServices.ComSourceInterfaces("UdpsAx.IUdpsEvents\0\0")]
     public class UdpsClass : IUdps, Udps, IUdpsEvents_Event
     {
