@@ -214,7 +214,7 @@ namespace ex518_ps_downloader
 
             SearchButton.Enabled = true;
             StatusBar.Text = "Done";
-            if (UdpsDialog.ShowUdpsDialog((UdpsAx.Udps)Udps, out AIndex))
+            if (UdpsDialog.ShowUdpsDialog(Udps, out AIndex))
             {
                 // A result of -1 leaves the IP and port fields as they were.
                 if (Udps.GetDevice(AIndex) != -1)
