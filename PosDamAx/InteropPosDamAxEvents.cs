@@ -453,7 +453,7 @@ namespace PosDamAx
         }
 
         /// <summary>
-        /// Runs the finalization cleanup now, then stops the garbage collector from running it a
+        /// Runs the cleanup in ReleaseSinks now, then stops the garbage collector from running it a
         /// second time.
         /// </summary>
         public void Dispose()
